@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
-using Browser.WebForms;
 using System.IO;
 using System.Web;
 namespace Browser.Net

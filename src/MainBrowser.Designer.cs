@@ -98,6 +98,7 @@ namespace Browser.Net
             this.ex_home = new TD.SandBar.ButtonItem();
             this.ex_refresh = new TD.SandBar.ButtonItem();
             this.dp_main = new WeifenLuo.WinFormsUI.Docking.DockPanel();
+            this.dp_main.Theme = new WeifenLuo.WinFormsUI.Docking.PlainTheme(); // DockPanel Suite needs a theme before any Show
             this.of_main = new Dev4Arabs.OfficeMenus(this.components);
             this.mm_main = new System.Windows.Forms.MainMenu(this.components);
             this.fc_url = new TD.SandBar.FlatComboBox();
@@ -815,7 +816,7 @@ namespace Browser.Net
         {
             IEWindow wind = new IEWindow();
             wind.DockAreas = WeifenLuo.WinFormsUI.Docking.DockAreas.Document;
-            wind.MdiParent = this;
+            // no MdiParent: the tab lives in dp_main, and on Mono Show throws in the MDI manager with it set
             try
             {
                 wind.Show(dp_main);
@@ -831,6 +832,7 @@ namespace Browser.Net
             of_main.Start(this);
             //其他
             fc_url.Location = new System.Drawing.Point(3, tb_explorer.Location.Y + 2);
+            dp_main.BringToFront(); // docked last, so the tab strip is not under toolStrip1
             //设置所有窗口的排放
 
             ft.DockAreas = WeifenLuo.WinFormsUI.Docking.DockAreas.Document;
@@ -841,6 +843,7 @@ namespace Browser.Net
             }
             catch (Exception ee)
             {
+                dp_main.ResumeLayout(true, true); // the failed DockState change leaves dp_main's layout suspended
              }
             //默认页面
             fc_url.Text = "http://www.gamehall.example";
@@ -956,7 +959,7 @@ namespace Browser.Net
         {
             try
             {
-                IEWindow temp = (IEWindow)dp_main.ActiveContent;
+                IEWindow temp = (IEWindow)dp_main.ActiveDocument; // ActiveContent is null under Mono
                 if (temp.Tag != null)
                 {
                     fc_url.Text = temp.Tag.ToString();
@@ -980,7 +983,7 @@ namespace Browser.Net
         {
             try
             {
-                IEWindow temp = (IEWindow)dp_main.ActiveContent;
+                IEWindow temp = (IEWindow)dp_main.ActiveDocument; // ActiveContent is null under Mono
                 if (temp != null)
                 {
                     AddFavorites add = new AddFavorites();

@@ -1,0 +1,143 @@
+// A plain theme for DockPanel Suite, which needs one set on every DockPanel and ships none
+// (its theme packages are not served here). Tabs and captions are plain rectangles and text.
+// The drag factories are never called under Mono, where the library turns drag docking off.
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+
+namespace WeifenLuo.WinFormsUI.Docking
+{
+    public class PlainTheme : ThemeBase
+    {
+        public PlainTheme()
+        {
+            PlainFactory f = new PlainFactory();
+            Extender.DockPaneStripFactory = f;
+            Extender.DockPaneCaptionFactory = f;
+            Extender.AutoHideStripFactory = f;
+            Extender.AutoHideWindowFactory = f;
+            Extender.DockWindowFactory = f;
+            Extender.DockPaneSplitterControlFactory = f;
+            Extender.WindowSplitterControlFactory = f;
+            Extender.DockIndicatorFactory = f;
+            Extender.DockOutlineFactory = f;
+            Extender.PaneIndicatorFactory = f;
+            Extender.PanelIndicatorFactory = f;
+        }
+
+        class PlainFactory : DockPanelExtender.IDockPaneStripFactory, DockPanelExtender.IDockPaneCaptionFactory,
+            DockPanelExtender.IAutoHideStripFactory, DockPanelExtender.IAutoHideWindowFactory,
+            DockPanelExtender.IDockWindowFactory, DockPanelExtender.IDockPaneSplitterControlFactory,
+            DockPanelExtender.IWindowSplitterControlFactory, DockPanelExtender.IDockIndicatorFactory,
+            DockPanelExtender.IDockOutlineFactory, DockPanelExtender.IPaneIndicatorFactory,
+            DockPanelExtender.IPanelIndicatorFactory
+        {
+            public DockPaneStripBase CreateDockPaneStrip(DockPane pane) { return new Strip(pane); }
+            public DockPaneCaptionBase CreateDockPaneCaption(DockPane pane) { return new Caption(pane); }
+            public AutoHideStripBase CreateAutoHideStrip(DockPanel panel) { return new HideStrip(panel); }
+            public DockPanel.AutoHideWindowControl CreateAutoHideWindow(DockPanel panel) { return new DockPanel.AutoHideWindowControl(panel); }
+            public DockWindow CreateDockWindow(DockPanel dockPanel, DockState dockState) { return new Window(dockPanel, dockState); }
+            public DockPane.SplitterControlBase CreateSplitterControl(DockPane pane) { return new DockPane.SplitterControlBase(pane); }
+            public SplitterBase CreateSplitterControl(ISplitterHost host) { return new Splitter(); }
+            public DockPanel.DockDragHandler.DockIndicator CreateDockIndicator(DockPanel.DockDragHandler dockDragHandler) { return null; }
+            public DockOutlineBase CreateDockOutline() { return null; }
+            public DockPanel.IPaneIndicator CreatePaneIndicator(ThemeBase theme) { return null; }
+            public DockPanel.IPanelIndicator CreatePanelIndicator(DockStyle style, ThemeBase theme) { return null; }
+        }
+
+        class Strip : DockPaneStripBase
+        {
+            public Strip(DockPane pane) : base(pane) { }
+
+            protected override int MeasureHeight() { return Font.Height + 8; }
+
+            Rectangle TabRect(int index)
+            {
+                int x = 0;
+                for (int i = 0; ; i++)
+                {
+                    IDockContent c = Tabs[i].Content;
+                    int w = TextRenderer.MeasureText(c.DockHandler.TabText ?? "", Font).Width + 16;
+                    if (i == index) return new Rectangle(x, 0, w, Height);
+                    x += w;
+                }
+            }
+
+            protected override Rectangle GetTabBounds(Tab tab) { return TabRect(Tabs.IndexOf(tab)); }
+
+            protected override int HitTest(Point point)
+            {
+                for (int i = 0; i < Tabs.Count; i++)
+                    if (TabRect(i).Contains(point)) return i;
+                return -1;
+            }
+
+            public override GraphicsPath GetOutline(int index)
+            {
+                GraphicsPath path = new GraphicsPath();
+                path.AddRectangle(RectangleToScreen(TabRect(index)));
+                return path;
+            }
+
+            protected override void EnsureTabVisible(IDockContent content) { Invalidate(); }
+
+            protected override void OnRefreshChanges() { Invalidate(); }
+
+            protected override void OnMouseDown(MouseEventArgs e)
+            {
+                // Mono has no focus hook, so the pane's activation is only laid out again here.
+                DockPane.DockPanel.SuspendLayout(true);
+                base.OnMouseDown(e);
+                DockPane.DockPanel.ResumeLayout(true, true);
+                Invalidate();
+            }
+
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                e.Graphics.Clear(SystemColors.Control);
+                for (int i = 0; i < Tabs.Count; i++)
+                {
+                    Rectangle r = TabRect(i);
+                    IDockContent c = Tabs[i].Content;
+                    if (c == DockPane.ActiveContent) e.Graphics.FillRectangle(SystemBrushes.Window, r);
+                    e.Graphics.DrawRectangle(SystemPens.ControlDark, r.X, r.Y, r.Width - 1, r.Height - 1);
+                    TextRenderer.DrawText(e.Graphics, c.DockHandler.TabText, Font, r, SystemColors.ControlText);
+                }
+            }
+        }
+
+        class Caption : DockPaneCaptionBase
+        {
+            public Caption(DockPane pane) : base(pane) { }
+
+            protected override int MeasureHeight() { return Font.Height + 6; }
+
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                e.Graphics.Clear(SystemColors.ActiveCaption);
+                TextRenderer.DrawText(e.Graphics, DockPane.CaptionText, Font, ClientRectangle, SystemColors.ActiveCaptionText, TextFormatFlags.VerticalCenter);
+            }
+        }
+
+        class HideStrip : AutoHideStripBase
+        {
+            public HideStrip(DockPanel panel) : base(panel) { }
+
+            protected override int MeasureHeight() { return Font.Height + 6; }
+
+            protected override Rectangle GetTabBounds(Tab tab) { return Rectangle.Empty; }
+
+            protected override IDockContent HitTest(Point point) { return null; }
+        }
+
+        class Window : DockWindow
+        {
+            public Window(DockPanel dockPanel, DockState dockState) : base(dockPanel, dockState) { }
+        }
+
+        class Splitter : SplitterBase
+        {
+            protected override int SplitterSize { get { return 4; } }
+        }
+    }
+}
