@@ -79,18 +79,21 @@ namespace WeifenLuo.WinFormsUI.Docking
                 return path;
             }
 
-            protected override void EnsureTabVisible(IDockContent content) { Invalidate(); }
-
-            protected override void OnRefreshChanges() { Invalidate(); }
-
-            protected override void OnMouseDown(MouseEventArgs e)
+            // Mono has no focus hook: the panel takes up a pane's new active content (its
+            // ActiveDocument) only when its layout is resumed.
+            void Refresh(System.Action change)
             {
-                // Mono has no focus hook, so the pane's activation is only laid out again here.
                 DockPane.DockPanel.SuspendLayout(true);
-                base.OnMouseDown(e);
+                change();
                 DockPane.DockPanel.ResumeLayout(true, true);
                 Invalidate();
             }
+
+            protected override void EnsureTabVisible(IDockContent content) { Refresh(Invalidate); }
+
+            protected override void OnRefreshChanges() { Invalidate(); }
+
+            protected override void OnMouseDown(MouseEventArgs e) { Refresh(() => base.OnMouseDown(e)); }
 
             protected override void OnPaint(PaintEventArgs e)
             {

@@ -1,0 +1,173 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Web;
+using System.Windows.Forms;
+using AxSHDocVw;
+using Xunit;
+
+namespace Browser.Net.Tests
+{
+    public class BrowsingTests
+    {
+        static IEWindow Active(MainBrowser m)
+        {
+            return (IEWindow)m.dp_main.ActiveDocument;
+        }
+
+        static void Loaded(IEWindow w, string title)
+        {
+            Ui.Until(() => w.TabText == title && w.b_oa.StatusText == "完成");
+        }
+
+        static void Activate(MainBrowser m, string button)
+        {
+            Ui.Field<ToolStripItem>(m, button).PerformClick();
+        }
+
+        [Fact]
+        public void TypedAddressOpensANewTabThatFollowsThePage()
+        {
+            using (Server s = new Server())
+                Ui.Run(() =>
+                {
+                    MainBrowser m = Ui.Start();
+                    try
+                    {
+                        m.fc_url.Text = s.Root + "typed";
+                        typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(m.fc_url, new object[] { new KeyPressEventArgs('\r') });
+                        IEWindow w = Ui.Pages(m).Last();
+                        Assert.Same(w, m.dp_main.ActiveDocument);
+                        Loaded(w, "typed");
+                        Assert.Equal(s.Root + "typed", w.Tag);
+                        Assert.Equal(s.Root + "typed", m.fc_url.Text);
+                        Assert.Equal("完成", m.sb_status.Text);
+                        Assert.Contains("n=", w.b_oa.DocumentText);
+                    }
+                    finally { Ui.Close(m); }
+                });
+        }
+
+        [Fact]
+        public void BackForwardStopAndRefreshActOnTheActiveTab()
+        {
+            using (Server s = new Server())
+                Ui.Run(() =>
+                {
+                    MainBrowser m = Ui.Start();
+                    try
+                    {
+                        m.greatPage(s.Root + "a");
+                        IEWindow w = Active(m);
+                        Loaded(w, "a");
+                        object none = null;
+                        w.b_oa.Navigate(s.Root + "b", ref none, ref none, ref none, ref none);
+                        Loaded(w, "b");
+                        Activate(m, "ex_back");
+                        Loaded(w, "a");
+                        Assert.Equal(s.Root + "a", m.fc_url.Text);
+                        Activate(m, "ex_back");
+                        Assert.Equal(s.Root + "a", w.Tag);
+                        Activate(m, "ex_forward");
+                        Loaded(w, "b");
+                        Activate(m, "ex_forward");
+                        Assert.Equal(s.Root + "b", w.Tag);
+                        string before = w.b_oa.DocumentText;
+                        Activate(m, "ex_refresh");
+                        Ui.Until(() => w.b_oa.DocumentText != before);
+                        w.b_oa.Navigate(s.Root + "slow", ref none, ref none, ref none, ref none);
+                        Activate(m, "ex_stop");
+                        Assert.Equal("已停止", m.sb_status.Text);
+                        DateTime end = DateTime.Now.AddSeconds(4);
+                        while (DateTime.Now < end) Application.DoEvents();
+                        Assert.Equal("b", w.TabText);
+                    }
+                    finally { Ui.Close(m); }
+                });
+        }
+
+        [Fact]
+        public void PortalButtonsOpenTheirAddressesInNewTabs()
+        {
+            Ui.Run(() =>
+            {
+                MainBrowser m = Ui.Start();
+                try
+                {
+                    string[] buttons = { "mainPage", "gonglue", "news", "forume", "club", "toolStripSeparator5", "toolStripButton1", "toolStripButton2", "toolStripButton3" };
+                    foreach (string b in buttons) Activate(m, b);
+                    Assert.Equal(new object[] {
+                        "http://www.gamehall.example", "http://www.gamehall.example/info/", "http://bbs.gamehall.example/",
+                        "http://bbs.gamehall.example/bbs/forumdisplay.php?fid=2", "http://www.gamehall.example/zhanbao/",
+                        "http://bbs.gamehall.example/bbs/", "http://flash.gamehall.example/", "http://pic.gamehall.example/",
+                        "http://www.gamehall.example/download/" }, Ui.Pages(m).Skip(1).Select(p => p.Tag));
+                }
+                finally { Ui.Close(m); }
+            });
+        }
+
+        [Fact]
+        public void SearchOpensThePortalSearchAndABlankBoxOpensNothing()
+        {
+            Ui.Run(() =>
+            {
+                MainBrowser m = Ui.Start();
+                try
+                {
+                    ToolStripTextBox txtKey = Ui.Field<ToolStripTextBox>(m, "txtKey");
+                    txtKey.Text = "   ";
+                    Activate(m, "tbSearch");
+                    Assert.Single(Ui.Pages(m));
+                    txtKey.Text = " 龙 战 ";
+                    Activate(m, "tbSearch");
+                    Assert.Equal("http://www.gamehall.example/page/Article/search.asp?query=" + HttpUtility.UrlEncode("龙 战") + "&space=0&rn=20&formhash=4a954483&imageField2.x=21&imageField2.y=16", Ui.Pages(m).Last().Tag);
+                }
+                finally { Ui.Close(m); }
+            });
+        }
+
+        [Fact]
+        public void SwitchingTabsShowsThatTabsAddress()
+        {
+            Ui.Run(() =>
+            {
+                MainBrowser m = Ui.Start();
+                try
+                {
+                    m.greatPage("http://www.gamehall.example/info/");
+                    Assert.Equal("http://www.gamehall.example/info/", m.fc_url.Text);
+                    Ui.Pages(m).First().Activate();
+                    Assert.Equal("http://www.gamehall.example", m.fc_url.Text);
+                }
+                finally { Ui.Close(m); }
+            });
+        }
+
+        [Fact]
+        public void RefreshReloadsTheActiveTabAndRefreshAllEveryPage()
+        {
+            using (Server s = new Server())
+                Ui.Run(() =>
+                {
+                    MainBrowser m = Ui.Start();
+                    try
+                    {
+                        m.greatPage(s.Root + "one");
+                        m.greatPage(s.Root + "two");
+                        IEWindow[] pages = Ui.Pages(m);
+                        Loaded(pages[1], "one");
+                        Loaded(pages[2], "two");
+                        string one = pages[1].b_oa.DocumentText, two = pages[2].b_oa.DocumentText;
+                        Activate(m, "ToolStripMenuItem11");
+                        Ui.Until(() => pages[2].b_oa.DocumentText != two);
+                        Assert.Equal(one, pages[1].b_oa.DocumentText);
+                        two = pages[2].b_oa.DocumentText;
+                        Activate(m, "ToolStripMenuItem10");
+                        Ui.Until(() => pages[1].b_oa.DocumentText != one && pages[2].b_oa.DocumentText != two);
+                        Assert.Equal("星岚游戏", m.dp_main.Documents.OfType<Favorites>().Single().TabText);
+                    }
+                    finally { Ui.Close(m); }
+                });
+        }
+    }
+}
