@@ -2026,7 +2026,8 @@ namespace Browser.Net
                         // example, "...\星岚收藏\乐土.url" gives "乐土". gameDelete rebuilds the file path
                         // from this text, so both must keep the same naming. The Replace is
                         // case-sensitive, so a name ending ".URL" keeps that ending in the text.
-                        tn.Text = s.Substring(s.LastIndexOf("\\") + 1).Replace(".url", "");
+                        // GetFileName, since under Mono the name follows a '/' rather than a '\'.
+                        tn.Text = Path.GetFileName(s).Replace(".url", "");
                         // getUrl throws for a file that lacks the markers, and any file in the
                         // folder is read whatever its extension. The catch around the loop then
                         // ends the loop: files after that one are not listed, while nodes already

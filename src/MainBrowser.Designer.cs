@@ -901,8 +901,8 @@ namespace Browser.Net
         {
             try
             {
-                if (!System.IO.Directory.Exists(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Favorites) + @"\星玩收藏"))
-                    System.IO.Directory.CreateDirectory(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Favorites) + @"\星玩收藏");
+                if (!System.IO.Directory.Exists(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Favorites) + @"\星岚收藏"))
+                    System.IO.Directory.CreateDirectory(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Favorites) + @"\星岚收藏");
             }
             catch (Exception err) { }
             string url = fc_url.Text;
@@ -910,7 +910,7 @@ namespace Browser.Net
             IEWindow temp = (IEWindow)dp_main.ActiveDocument;
             try
             {
-                addFavorites(url, temp.TabText.Replace(":", "").Replace("：", ""),@"星玩收藏");
+                addFavorites(url, temp.TabText.Replace(":", "").Replace("：", ""),@"星岚收藏");
                 if (ft != null)
                     ft.InitFav();
             }

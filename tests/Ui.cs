@@ -69,6 +69,25 @@ namespace Browser.Net.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Runs act on the first open form of type T once a modal loop shows it.</summary>
+        public static void OnDialog<T>(Action<T> act) where T : Form
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null) return;
+                timer.Dispose();
+                act(form);
+            };
+            timer.Start();
+        }
+
+        public static void Click(Form form, string button)
+        {
+            Field<Button>(form, button).PerformClick();
+        }
+
         public static T Field<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
