@@ -342,6 +342,7 @@ namespace Browser.Net
             this.txtKey.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.txtKey.Name = "txtKey";
             this.txtKey.Size = new System.Drawing.Size(100, 21);
+            this.txtKey.TextBox.MinimumSize = this.txtKey.Size; // Mono lays out a ToolStripTextBox 0 wide
             // 
             // tbSearch
             // 

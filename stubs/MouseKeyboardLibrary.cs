@@ -25,6 +25,8 @@ namespace MouseKeyboardLibrary
         public bool PreFilterMessage(ref Message m)
         {
             Keys key = (Keys)(m.WParam.ToInt64() & 0xFFFF) | Control.ModifierKeys;
+            if ((m.LParam.ToInt64() & 0x20000000) != 0)
+                key |= Keys.Alt; // the message's context code: Alt is held
             if ((m.Msg == 0x100 || m.Msg == 0x104) && KeyDown != null)
                 KeyDown(this, new KeyEventArgs(key));
             else if ((m.Msg == 0x101 || m.Msg == 0x105) && KeyUp != null)

@@ -57,7 +57,7 @@ namespace WeifenLuo.WinFormsUI.Docking
                 for (int i = 0; ; i++)
                 {
                     IDockContent c = Tabs[i].Content;
-                    int w = TextRenderer.MeasureText(c.DockHandler.TabText ?? "", Font).Width + 16;
+                    int w = TextRenderer.MeasureText(c.DockHandler.TabText ?? "", Font, Size.Empty, TextFormatFlags.NoPrefix).Width + 16;
                     if (i == index) return new Rectangle(x, 0, w, Height);
                     x += w;
                 }
@@ -104,7 +104,7 @@ namespace WeifenLuo.WinFormsUI.Docking
                     IDockContent c = Tabs[i].Content;
                     if (c == DockPane.ActiveContent) e.Graphics.FillRectangle(SystemBrushes.Window, r);
                     e.Graphics.DrawRectangle(SystemPens.ControlDark, r.X, r.Y, r.Width - 1, r.Height - 1);
-                    TextRenderer.DrawText(e.Graphics, c.DockHandler.TabText, Font, r, SystemColors.ControlText);
+                    TextRenderer.DrawText(e.Graphics, c.DockHandler.TabText, Font, r, SystemColors.ControlText, TextFormatFlags.NoPrefix | TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
                 }
             }
         }

@@ -128,7 +128,7 @@ namespace Browser.Net.Tests
                     {
                         Ui.Field<TextBox>(d, "txtName").Text = " ";
                         Ui.Click(d, "btnOK");
-                        Assert.True(d.Visible);
+                        Assert.Equal(DialogResult.None, d.DialogResult);
                         Ui.Field<TextBox>(d, "txtName").Text = "对话框收藏";
                         Ui.Click(d, "btnOK");
                     });

@@ -115,6 +115,7 @@ namespace Browser.Net.Tests
                 try
                 {
                     ToolStripTextBox txtKey = Ui.Field<ToolStripTextBox>(m, "txtKey");
+                    Assert.Equal(100, txtKey.Width);
                     txtKey.Text = "   ";
                     Activate(m, "tbSearch");
                     Assert.Single(Ui.Pages(m));
