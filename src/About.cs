@@ -62,7 +62,7 @@ namespace Browser.Net
         private void About_Load(object sender, EventArgs e)
         {
             lblTitle.Text = this.Owner.Text;
-            lblVersion.Text = "版本 " + Application.ProductVersion;
+            lblVersion.Text = "版本 " + typeof(About).Assembly.GetName().Version;
         }
     }
 }

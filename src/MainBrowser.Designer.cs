@@ -780,7 +780,17 @@ namespace Browser.Net
         }
         private void GreatMenu()
         {
-           
+            MenuItem mi_file = mm_main.MenuItems.Add("文件");
+            mi_file.MenuItems.Add("打开", new EventHandler(menuItem2_Click));
+            mi_file.MenuItems.Add("另存为", new EventHandler(menuItem7_Click));
+            mi_file.MenuItems.Add("-");
+            mi_file.MenuItems.Add("退出", new EventHandler(mi_exit_Click));
+            MenuItem mi_favor = mm_main.MenuItems.Add("收藏");
+            mi_favor.MenuItems.Add("收藏夹", new EventHandler(mi_favorites_Click));
+            mi_favor.MenuItems.Add("添加到收藏夹", new EventHandler(mi_Favor_Click));
+            mi_favor.MenuItems.Add("修改标题", new EventHandler(menuItem6_Click));
+            MenuItem mi_help = mm_main.MenuItems.Add("帮助");
+            mi_help.MenuItems.Add("关于", new EventHandler(mi_about_Click));
         }
 
         private void menuItem3_Click(object sender, System.EventArgs e)
@@ -830,6 +840,7 @@ namespace Browser.Net
         }
         private void Init()
         {
+            GreatMenu();
             of_main.Start(this);
             //其他
             fc_url.Location = new System.Drawing.Point(3, tb_explorer.Location.Y + 2);

@@ -69,13 +69,13 @@ namespace Browser.Net.Tests
             Application.DoEvents();
         }
 
-        /// <summary>Runs act on the first open form of type T once a modal loop shows it.</summary>
+        /// <summary>Runs act on the modal dialog of type T once its modal loop shows it.</summary>
         public static void OnDialog<T>(Action<T> act) where T : Form
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal);
                 if (form == null) return;
                 timer.Dispose();
                 act(form);
