@@ -65,8 +65,9 @@ namespace Browser.Net
         private void b_oa_NavigateComplete2(object sender, EventArgs e)
         {
             this.Tag = b_oa.LocationURL;
-            if (ActiveIn() != null)
-                ActiveIn().fc_url.Text = b_oa.LocationURL;
+            MainBrowser m = ActiveIn();
+            if (m != null)
+                m.fc_url.Text = b_oa.LocationURL;
         }
 
         private void b_oa_TitleChange(object sender, EventArgs e)
@@ -77,8 +78,9 @@ namespace Browser.Net
 
         private void b_oa_StatusTextChange(object sender, EventArgs e)
         {
-            if (ActiveIn() != null)
-                ActiveIn().sb_status.Text = b_oa.StatusText;
+            MainBrowser m = ActiveIn();
+            if (m != null)
+                m.sb_status.Text = b_oa.StatusText;
         }
     }
 }
