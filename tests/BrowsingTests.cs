@@ -3,7 +3,6 @@ using System.Linq;
 using System.Reflection;
 using System.Web;
 using System.Windows.Forms;
-using AxSHDocVw;
 using Xunit;
 
 namespace Browser.Net.Tests
