@@ -8,7 +8,6 @@ using System.IO;
 using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
-using System.Threading;
 using System.Web;
 using System.Windows.Forms;
 
@@ -100,19 +99,19 @@ namespace AxSHDocVw
             }
             request = WebRequest.Create(url);
             WebRequest req = request;
-            ThreadPool.QueueUserWorkItem(delegate
+            req.BeginGetResponse(delegate(IAsyncResult ar)
             {
                 string text, status = "完成";
                 try
                 {
-                    using (WebResponse res = req.GetResponse())
+                    using (WebResponse res = req.EndGetResponse(ar))
                     using (StreamReader reader = new StreamReader(res.GetResponseStream(), Charset(res.ContentType)))
                         text = reader.ReadToEnd();
                 }
                 catch (Exception e) { text = e.Message; status = "错误: " + e.Message; }
                 try { BeginInvoke(new MethodInvoker(delegate { Show(id, text, status); })); }
                 catch (InvalidOperationException) { }
-            });
+            }, null);
         }
 
         private static Encoding Charset(string contentType)

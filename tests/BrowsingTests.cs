@@ -152,18 +152,15 @@ namespace Browser.Net.Tests
                     MainBrowser m = Ui.Start();
                     try
                     {
-                        m.greatPage(s.Root + "one");
-                        m.greatPage(s.Root + "two");
-                        IEWindow[] pages = Ui.Pages(m);
-                        Loaded(pages[1], "one");
-                        Loaded(pages[2], "two");
-                        string one = pages[1].b_oa.DocumentText, two = pages[2].b_oa.DocumentText;
-                        Activate(m, "ToolStripMenuItem11");
-                        Ui.Until(() => pages[2].b_oa.DocumentText != two);
-                        Assert.Equal(one, pages[1].b_oa.DocumentText);
-                        two = pages[2].b_oa.DocumentText;
+                        IEWindow[] pages = Ui.OpenPages(m, s, 20);
                         Activate(m, "ToolStripMenuItem10");
-                        Ui.Until(() => pages[1].b_oa.DocumentText != one && pages[2].b_oa.DocumentText != two);
+                        string[] texts = Ui.Reloaded(pages, new string[21]);
+                        Activate(m, "ToolStripMenuItem11");
+                        Ui.Until(() => pages[20].b_oa.DocumentText != texts[20]);
+                        Assert.Equal(texts[1], pages[1].b_oa.DocumentText);
+                        texts[20] = pages[20].b_oa.DocumentText;
+                        Activate(m, "ToolStripMenuItem10");
+                        Ui.Reloaded(pages, texts);
                         Assert.Equal("星岚游戏", m.dp_main.Documents.OfType<Favorites>().Single().TabText);
                     }
                     finally { Ui.Close(m); }

@@ -49,17 +49,19 @@ namespace Browser.Net.Tests
                     MainBrowser m = Ui.Start();
                     try
                     {
-                        m.greatPage(s.Root + "auto");
-                        IEWindow w = Ui.Pages(m).Last();
-                        Ui.Until(() => w.TabText == "auto");
-                        string first = w.b_oa.DocumentText;
-                        MainBrowser.timer1.Interval = 100;
-                        DateTime end = DateTime.Now.AddSeconds(1);
-                        while (DateTime.Now < end) Application.DoEvents();
-                        Assert.Equal(first, w.b_oa.DocumentText);
+                        MainBrowser.timer1.Interval = 1000;
                         Menu(m, "ToolStripMenuItem9");
                         Assert.Equal("True", Saved("allRef.txt"));
-                        Ui.Until(() => w.b_oa.DocumentText != first);
+                        IEWindow[] pages = Ui.OpenPages(m, s, 20);
+                        string[] texts = Ui.Reloaded(pages, new string[21]);
+                        Ui.Reloaded(pages, texts);
+                        Menu(m, "ToolStripMenuItem9");
+                        Assert.Equal("False", Saved("allRef.txt"));
+                        texts = Ui.Reloaded(pages, new string[21]);
+                        DateTime end = DateTime.Now.AddSeconds(2);
+                        while (DateTime.Now < end) Application.DoEvents();
+                        Assert.Equal(texts, pages.Select(p => p.b_oa.DocumentText));
+                        Menu(m, "ToolStripMenuItem9");
                         Ui.Close(m);
                         m = Ui.Show();
                         Assert.True(m.ToolStripMenuItem9.Checked);

@@ -98,6 +98,21 @@ namespace Browser.Net.Tests
             o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { o, EventArgs.Empty });
         }
 
+        /// <summary>Opens n page tabs on the server; returns every page tab, the start page first.</summary>
+        public static IEWindow[] OpenPages(MainBrowser m, Server s, int n)
+        {
+            for (int i = 1; i <= n; i++) m.greatPage(s.Root + "p" + i);
+            return Pages(m);
+        }
+
+        /// <summary>Waits until every page tab but the start page has loaded a text other than
+        /// the one in texts (null: any); returns the texts then.</summary>
+        public static string[] Reloaded(IEWindow[] pages, string[] texts)
+        {
+            Until(() => pages.Skip(1).All(p => p.b_oa.StatusText == "完成" && p.b_oa.DocumentText != (texts[Array.IndexOf(pages, p)] ?? "")));
+            return pages.Select(p => p.b_oa.DocumentText).ToArray();
+        }
+
         public static IEWindow[] Pages(MainBrowser m)
         {
             return m.dp_main.Documents.OfType<IEWindow>().ToArray();
