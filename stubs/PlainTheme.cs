@@ -51,16 +51,21 @@ namespace WeifenLuo.WinFormsUI.Docking
 
             protected override int MeasureHeight() { return Font.Height + 8; }
 
+            // Each tab is as wide as its text; when they are wider together than the strip, they
+            // share its width in that proportion.
             Rectangle TabRect(int index)
             {
-                int x = 0;
-                for (int i = 0; ; i++)
+                int x = 0, w = 0, total = 0;
+                for (int i = 0; i < Tabs.Count; i++)
                 {
                     IDockContent c = Tabs[i].Content;
-                    int w = TextRenderer.MeasureText(c.DockHandler.TabText ?? "", Font, Size.Empty, TextFormatFlags.NoPrefix).Width + 16;
-                    if (i == index) return new Rectangle(x, 0, w, Height);
-                    x += w;
+                    int tw = TextRenderer.MeasureText(c.DockHandler.TabText ?? "", Font, Size.Empty, TextFormatFlags.NoPrefix).Width + 16;
+                    if (i < index) x += tw;
+                    if (i == index) w = tw;
+                    total += tw;
                 }
+                if (total > Width) { w = (x + w) * Width / total - x * Width / total; x = x * Width / total; }
+                return new Rectangle(x, 0, w, Height);
             }
 
             protected override Rectangle GetTabBounds(Tab tab) { return TabRect(Tabs.IndexOf(tab)); }

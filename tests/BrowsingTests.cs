@@ -1,8 +1,10 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Web;
 using System.Windows.Forms;
+using WeifenLuo.WinFormsUI.Docking;
 using Xunit;
 
 namespace Browser.Net.Tests
@@ -126,21 +128,40 @@ namespace Browser.Net.Tests
             });
         }
 
+        /// <summary>Clicks the page's tab at the place where the tab strip shows it, through the
+        /// strip's own mouse handling.</summary>
+        static void ClickTab(IEWindow page)
+        {
+            Control strip = page.Pane.Controls.OfType<DockPaneStripBase>().Single();
+            Rectangle tab = strip.AccessibilityObject.GetChild(page.Pane.DisplayingContents.IndexOf(page)).Bounds;
+            Point at = new Point(tab.X + tab.Width / 2, tab.Y + tab.Height / 2);
+            Assert.True(strip.RectangleToScreen(strip.ClientRectangle).Contains(at), "the tab lies off the strip");
+            Cursor.Position = at;
+            Point client = strip.PointToClient(at);
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(strip, new object[] { new MouseEventArgs(MouseButtons.Left, 1, client.X, client.Y, 0) });
+        }
+
         [Fact]
         public void SwitchingTabsShowsThatTabsAddress()
         {
-            Ui.Run(() =>
-            {
-                MainBrowser m = Ui.Start();
-                try
+            using (Server s = new Server())
+                Ui.Run(() =>
                 {
-                    m.greatPage("http://www.gamehall.example/info/");
-                    Assert.Equal("http://www.gamehall.example/info/", m.fc_url.Text);
-                    Ui.Pages(m).First().Activate();
-                    Assert.Equal("http://www.gamehall.example", m.fc_url.Text);
-                }
-                finally { Ui.Close(m); }
-            });
+                    MainBrowser m = Ui.Start();
+                    try
+                    {
+                        for (int i = 0; i < 12; i++) m.greatPage(s.Root + "a-page-with-a-rather-long-title-" + i);
+                        IEWindow[] pages = Ui.Pages(m);
+                        Ui.Reloaded(pages, new string[13]);
+                        ClickTab(pages[1]);
+                        Assert.Same(pages[1], m.dp_main.ActiveDocument);
+                        Assert.Equal(s.Root + "a-page-with-a-rather-long-title-0", m.fc_url.Text);
+                        ClickTab(pages[12]);
+                        Assert.Same(pages[12], m.dp_main.ActiveDocument);
+                        Assert.Equal(s.Root + "a-page-with-a-rather-long-title-11", m.fc_url.Text);
+                    }
+                    finally { Ui.Close(m); }
+                });
         }
 
         [Fact]
