@@ -162,9 +162,9 @@ namespace Browser.Net.Tests
                 MainBrowser m = Ui.Start();
                 try
                 {
-                    // Minimizing needs a window manager: the tests run under openbox. Mono maps a
-                    // hidden minimized window minimized again, so the tray icon's restore is not
-                    // checked here.
+                    // Minimizing needs a window manager: the tests run under openbox. Mono shows a
+                    // hidden minimized window minimized again, so the tray icon restores it only at
+                    // its second click; that is not checked here.
                     m.WindowState = FormWindowState.Minimized;
                     Ui.Until(() => !m.Visible);
                     Assert.True(MainBrowser.notifyIcon1.Visible);
