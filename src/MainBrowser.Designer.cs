@@ -919,9 +919,9 @@ namespace Browser.Net
             catch (Exception err) { }
             string url = fc_url.Text;
             string savepath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Favorites);
-            IEWindow temp = (IEWindow)dp_main.ActiveDocument;
             try
             {
+                IEWindow temp = (IEWindow)dp_main.ActiveDocument;
                 addFavorites(url, temp.TabText.Replace(":", "").Replace("：", ""),@"星岚收藏");
                 if (ft != null)
                     ft.InitFav();

@@ -60,6 +60,11 @@ namespace Browser.Net.Tests
                     Assert.True(File.Exists(Folder + @"\收藏测试.url"));
                     TreeNode node = Saved(m).Single(n => n.Text == "收藏测试");
                     Assert.Equal(w.Tag, node.Tag);
+                    int files = Directory.GetFiles(Folder).Length;
+                    Panel(m).Activate();
+                    Ui.Field<ToolStripItem>(m, "ex_home").PerformClick();
+                    Assert.Equal(files, Directory.GetFiles(Folder).Length);
+                    Assert.True(m.Visible);
                 }
                 finally { Remove("收藏测试"); Ui.Close(m); }
             });
