@@ -150,15 +150,14 @@ namespace Browser.Net.Tests
                     MainBrowser m = Ui.Start();
                     try
                     {
-                        for (int i = 0; i < 12; i++) m.greatPage(s.Root + "a-page-with-a-rather-long-title-" + i);
-                        IEWindow[] pages = Ui.Pages(m);
+                        IEWindow[] pages = Ui.OpenPages(m, s, 12);
                         Ui.Reloaded(pages, new string[13]);
                         ClickTab(pages[1]);
                         Assert.Same(pages[1], m.dp_main.ActiveDocument);
-                        Assert.Equal(s.Root + "a-page-with-a-rather-long-title-0", m.fc_url.Text);
+                        Assert.Equal(s.Root + "a-page-with-a-rather-long-title-1", m.fc_url.Text);
                         ClickTab(pages[12]);
                         Assert.Same(pages[12], m.dp_main.ActiveDocument);
-                        Assert.Equal(s.Root + "a-page-with-a-rather-long-title-11", m.fc_url.Text);
+                        Assert.Equal(s.Root + "a-page-with-a-rather-long-title-12", m.fc_url.Text);
                     }
                     finally { Ui.Close(m); }
                 });

@@ -98,10 +98,11 @@ namespace Browser.Net.Tests
             o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { o, EventArgs.Empty });
         }
 
-        /// <summary>Opens n page tabs on the server; returns every page tab, the start page first.</summary>
+        /// <summary>Opens n page tabs with long titles on the server; returns every page tab, the
+        /// start page first.</summary>
         public static IEWindow[] OpenPages(MainBrowser m, Server s, int n)
         {
-            for (int i = 1; i <= n; i++) m.greatPage(s.Root + "p" + i);
+            for (int i = 1; i <= n; i++) m.greatPage(s.Root + "a-page-with-a-rather-long-title-" + i);
             return Pages(m);
         }
 
