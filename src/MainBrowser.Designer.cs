@@ -592,7 +592,7 @@ namespace Browser.Net
                 }
             }
             catch (Exception ex)
-            { }
+            { key = "b"; }
             //刷新时间
             string refTimer = "";
             int refTimer2 = 20000;
@@ -820,6 +820,7 @@ namespace Browser.Net
             }
             catch (Exception ee)
             {
+                MessageBox.Show(ee.Message);
             }
 
         }
@@ -933,8 +934,9 @@ namespace Browser.Net
         public void addFavorites(string url, string filename,string savepath)
         {
             string tempfile = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Favorites);
+            filename = filename.Replace("\\", "").Replace("/", ""); // a page title must not lead out of the folder
 
-            if (!System.IO.File.Exists(tempfile + "\\" + filename + savepath + ".url"))
+            if (!System.IO.File.Exists(tempfile + "\\" + (savepath == "Favorites" ? "" : savepath + "\\") + filename + ".url"))
             {
                 IWshRuntimeLibrary.IWshShell_Class ws = new IWshRuntimeLibrary.IWshShell_ClassClass();
                 IWshRuntimeLibrary.IWshURLShortcut shortcut = null ;

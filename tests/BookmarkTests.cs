@@ -65,8 +65,12 @@ namespace Browser.Net.Tests
                     Ui.Field<ToolStripItem>(m, "ex_home").PerformClick();
                     Assert.Equal(files, Directory.GetFiles(Folder).Length);
                     Assert.True(m.Visible);
+                    OpenLocal(m, @"../..\逃出");
+                    Ui.Field<ToolStripItem>(m, "ex_home").PerformClick();
+                    Assert.False(File.Exists(Folder + @"\..\..\逃出.url"));
+                    Assert.Contains(Saved(m), n => n.Text == "....逃出");
                 }
-                finally { Remove("收藏测试"); Ui.Close(m); }
+                finally { Remove("收藏测试"); Remove("....逃出"); File.Delete(Folder + @"\..\..\逃出.url"); Ui.Close(m); }
             });
         }
 
