@@ -383,7 +383,7 @@ namespace Browser.Net
 
             TreeNode tvn68 = new TreeNode();
             tvn68.Text = "九洲战记";
-            tvn68.Tag = "http://www.playportal.example/syrs.htm";
+            tvn68.Tag = "http://www.playportal.example/jzzj.htm";
             tn1.Nodes.Add(tvn68);
 
             TreeNode tvn69 = new TreeNode();
@@ -1988,7 +1988,7 @@ namespace Browser.Net
             // IndexOf gives -1. If "Modified=" comes first, the length is negative. In each case
             // Substring throws ArgumentOutOfRangeException, which is not caught here and escapes
             // to the caller. An empty file takes the same path, since both searches give -1.
-            int istart = content.IndexOf("URL=");
+            int istart = content.IndexOf("URL=", content.IndexOf("[InternetShortcut]") + 1); // not the BASEURL= of [DEFAULT]
             int iend = content.IndexOf("Modified=");
             content = content.Substring(istart, iend - istart);
             content = content.Replace("URL=", "");
@@ -2029,10 +2029,11 @@ namespace Browser.Net
                         // GetFileName, since under Mono the name follows a '/' rather than a '\'.
                         tn.Text = Path.GetFileName(s).Replace(".url", "");
                         // getUrl throws for a file that lacks the markers, and any file in the
-                        // folder is read whatever its extension. The catch around the loop then
-                        // ends the loop: files after that one are not listed, while nodes already
-                        // added stay.
-                        string r = getUrl(s);
+                        // folder is read whatever its extension. Such a file is not listed; the
+                        // files after it still are.
+                        string r;
+                        try { r = getUrl(s); }
+                        catch (Exception) { continue; }
                         tn.Tag = r;
                         tn.ImageIndex = 1;
                         if (ft != null) tn6.Nodes.Add(tn);
@@ -2129,7 +2130,8 @@ namespace Browser.Net
         {
             string gno;
             // SelectedNode.TreeView.SelectedNode is the same node as SelectedNode. It is null when
-            // nothing has been selected, and this line then throws NullReferenceException.
+            // nothing has been selected, and then nothing is searched.
+            if (tv_colltion.SelectedNode == null) return;
             TreeNode tn = tv_colltion.SelectedNode.TreeView.SelectedNode;
             gno = tn.Text.ToString().Trim();
             greatPage("http://www.playportal.example/page/Article/search.asp?query=" + HttpUtility.UrlEncode(gno) + "&space=0");
@@ -2162,13 +2164,13 @@ namespace Browser.Net
 
         private void gameDelete_Click(object sender, System.EventArgs e)
         {
-            // If nothing has been selected yet, SelectedNode is null and this line throws
-            // NullReferenceException. No catch covers it.
+            // If nothing has been selected yet, SelectedNode is null and nothing is deleted.
+            if (tv_colltion.SelectedNode == null) return;
             TreeNode tn = tv_colltion.SelectedNode.TreeView.SelectedNode;
-            // The file is looked up as "<node text>.url" in the bookmark folder. That only matches
-            // nodes InitFav built from files ending in ".url". For catalog entries and category
-            // headers no such file exists, so nothing is removed and the branch is just reloaded.
-            if (File.Exists(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Favorites) + "\\星岚收藏\\" + tn.Text.ToString() + ".url"))
+            // The file is looked up as "<node text>.url" in the bookmark folder, and only for a
+            // node of the bookmark branch, which InitFav built from the files there. For catalog
+            // entries and category headers nothing is removed and the branch is just reloaded.
+            if (tn.Parent == tn6 && File.Exists(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Favorites) + "\\星岚收藏\\" + tn.Text.ToString() + ".url"))
             {
                 try
                 {

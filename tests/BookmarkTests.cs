@@ -29,7 +29,12 @@ namespace Browser.Net.Tests
             node.EnsureVisible();
             Application.DoEvents();
             System.Drawing.Rectangle r = node.Bounds;
-            typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ft.tv_colltion, new object[] { new MouseEventArgs(button, 1, r.X + 2, r.Y + r.Height / 2, 0) });
+            Release(ft, button, r.X + 2, r.Y + r.Height / 2);
+        }
+
+        static void Release(Favorites ft, MouseButtons button, int x, int y)
+        {
+            typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ft.tv_colltion, new object[] { new MouseEventArgs(button, 1, x, y, 0) });
         }
 
         static IEWindow OpenLocal(MainBrowser m, string title)
@@ -106,6 +111,13 @@ namespace Browser.Net.Tests
                     m.addFavorites("http://www.gamehall.example/mine", "删除测试", "星岚收藏");
                     Favorites ft = Panel(m);
                     ft.InitFav();
+                    ft.tv_colltion.CollapseAll();
+                    ft.tv_colltion.SelectedNode = null; // as before any selection: Mono selects the first node once the tree shows
+                    Release(ft, MouseButtons.Right, 5, ft.tv_colltion.ClientSize.Height - 5); // empty space below the nodes
+                    Ui.Field<ToolStripItem>(ft, "gameNews").PerformClick();
+                    Ui.Field<ToolStripItem>(ft, "gameDelete").PerformClick();
+                    Assert.Single(Ui.Pages(m));
+                    Assert.Contains(Saved(m), n => n.Text == "删除测试");
                     TreeNode game = ft.tv_colltion.Nodes[1].Nodes[0];
                     Release(ft, game, MouseButtons.Right);
                     Ui.Field<ToolStripItem>(ft, "gameNews").PerformClick();
