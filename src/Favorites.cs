@@ -30,7 +30,7 @@ namespace Browser.Net
         public System.Windows.Forms.TreeView tv_colltion;
         private System.Windows.Forms.ImageList il_list;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
-        private System.Windows.Forms.ToolStripMenuItem gameNews;
+        private System.Windows.Forms.ToolStripMenuItem gameSearch;
         private System.Windows.Forms.ToolStripMenuItem gameDelete;
         /// <summary>
         /// Builds the controls only. The tree stays empty until Load fires and Init runs.
@@ -88,7 +88,7 @@ namespace Browser.Net
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Favorites));
             this.tv_colltion = new System.Windows.Forms.TreeView();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.gameNews = new System.Windows.Forms.ToolStripMenuItem();
+            this.gameSearch = new System.Windows.Forms.ToolStripMenuItem();
             this.gameDelete = new System.Windows.Forms.ToolStripMenuItem();
             this.il_list = new System.Windows.Forms.ImageList(this.components);
             this.contextMenuStrip1.SuspendLayout();
@@ -112,17 +112,17 @@ namespace Browser.Net
             // contextMenuStrip1
             // 
             this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.gameNews,
+            this.gameSearch,
             this.gameDelete});
             this.contextMenuStrip1.Name = "contextMenuStrip1";
             this.contextMenuStrip1.Size = new System.Drawing.Size(153, 70);
             // 
-            // gameNews
+            // gameSearch
             // 
-            this.gameNews.Name = "gameNews";
-            this.gameNews.Size = new System.Drawing.Size(152, 22);
-            this.gameNews.Text = "搜索";
-            this.gameNews.Click += new System.EventHandler(this.gameNews_Click);
+            this.gameSearch.Name = "gameSearch";
+            this.gameSearch.Size = new System.Drawing.Size(152, 22);
+            this.gameSearch.Text = "搜索";
+            this.gameSearch.Click += new System.EventHandler(this.gameSearch_Click);
             // 
             // gameDelete
             // 
@@ -2126,7 +2126,7 @@ namespace Browser.Net
         /// for catalog entries, headers and bookmarks. UrlEncode turns a space into "+", so "MY DJ"
         /// is sent as "MY+DJ". Chinese text is sent as UTF-8 percent escapes.
         /// </summary>
-        private void gameNews_Click(object sender, System.EventArgs e)
+        private void gameSearch_Click(object sender, System.EventArgs e)
         {
             string gno;
             // SelectedNode.TreeView.SelectedNode is the same node as SelectedNode. It is null when

@@ -20,7 +20,7 @@ namespace Browser.Net
         private TD.SandBar.ButtonItem ex_back;
         private TD.SandBar.ButtonItem ex_forward;
         private TD.SandBar.ButtonItem ex_stop;
-        private TD.SandBar.ButtonItem ex_home;
+        private TD.SandBar.ButtonItem ex_favorite;
         private TD.SandBar.ButtonItem ex_refresh;
         public WeifenLuo.WinFormsUI.Docking.DockPanel dp_main;
         private Dev4Arabs.OfficeMenus of_main;
@@ -48,22 +48,22 @@ namespace Browser.Net
         private System.Windows.Forms.ToolStripTextBox txtKey;
         private System.Windows.Forms.ToolStripButton tbSearch;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator7;
-        private System.Windows.Forms.ToolStripButton toolStripSeparator5;
+        private System.Windows.Forms.ToolStripButton forumCenter;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator8;
-        private System.Windows.Forms.ToolStripButton toolStripButton1;
+        private System.Windows.Forms.ToolStripButton miniGame;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator9;
-        private System.Windows.Forms.ToolStripButton toolStripButton2;
+        private System.Windows.Forms.ToolStripButton picture;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator10;
-        private System.Windows.Forms.ToolStripButton toolStripButton3;
+        private System.Windows.Forms.ToolStripButton tools;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator11;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator12;
         private System.Windows.Forms.ToolStripDropDownButton toolStripDropDownButton1;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem3;
-        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem11;
-        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem10;
-        public System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem9;
+        private System.Windows.Forms.ToolStripMenuItem titleToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem bossKeyToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem refreshSetToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem refreshToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem refreshAllToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem autoRefreshToolStripMenuItem;
 
         /// <summary>
         /// 清理所有正在使用的资源。
@@ -95,7 +95,7 @@ namespace Browser.Net
             this.ex_back = new TD.SandBar.ButtonItem();
             this.ex_forward = new TD.SandBar.ButtonItem();
             this.ex_stop = new TD.SandBar.ButtonItem();
-            this.ex_home = new TD.SandBar.ButtonItem();
+            this.ex_favorite = new TD.SandBar.ButtonItem();
             this.ex_refresh = new TD.SandBar.ButtonItem();
             this.dp_main = new WeifenLuo.WinFormsUI.Docking.DockPanel();
             this.dp_main.Theme = new WeifenLuo.WinFormsUI.Docking.PlainTheme(); // DockPanel Suite needs a theme before any Show
@@ -119,23 +119,23 @@ namespace Browser.Net
             this.txtKey = new System.Windows.Forms.ToolStripTextBox();
             this.tbSearch = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator7 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStripSeparator5 = new System.Windows.Forms.ToolStripButton();
+            this.forumCenter = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator8 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStripButton1 = new System.Windows.Forms.ToolStripButton();
+            this.miniGame = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator9 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStripButton2 = new System.Windows.Forms.ToolStripButton();
+            this.picture = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator10 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStripButton3 = new System.Windows.Forms.ToolStripButton();
+            this.tools = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator11 = new System.Windows.Forms.ToolStripSeparator();
             this.game = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator12 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripDropDownButton1 = new System.Windows.Forms.ToolStripDropDownButton();
-            this.ToolStripMenuItem11 = new System.Windows.Forms.ToolStripMenuItem();
-            this.ToolStripMenuItem10 = new System.Windows.Forms.ToolStripMenuItem();
-            this.ToolStripMenuItem9 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.refreshToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.refreshAllToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.autoRefreshToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.refreshSetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.titleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.bossKeyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             timer1 = new System.Windows.Forms.Timer(this.components);
             notifyIcon1 = new System.Windows.Forms.NotifyIcon(this.components);
             this.toolStrip1.SuspendLayout();
@@ -148,7 +148,7 @@ namespace Browser.Net
             this.ex_back,
             this.ex_forward,
             this.ex_stop,
-            this.ex_home,
+            this.ex_favorite,
             this.ex_refresh});
             this.tb_explorer.Guid = new System.Guid("2d747dca-55f2-4ddf-8e35-20264d85b438");
             this.tb_explorer.Location = new System.Drawing.Point(0, 0);
@@ -183,11 +183,11 @@ namespace Browser.Net
             this.ex_stop.Text = "停止";
             this.ex_stop.Activate += new System.EventHandler(this.ex_stop_Activate);
             // 
-            // ex_home
+            // ex_favorite
             // 
-            this.ex_home.Icon = ((System.Drawing.Icon)(resources.GetObject("ex_home.Icon")));
-            this.ex_home.Text = "收藏";
-            this.ex_home.Activate += new System.EventHandler(this.ex_home_Activate);
+            this.ex_favorite.Icon = ((System.Drawing.Icon)(resources.GetObject("ex_favorite.Icon")));
+            this.ex_favorite.Text = "收藏";
+            this.ex_favorite.Activate += new System.EventHandler(this.ex_favorite_Activate);
             // 
             // ex_refresh
             // 
@@ -245,13 +245,13 @@ namespace Browser.Net
             this.txtKey,
             this.tbSearch,
             this.toolStripSeparator7,
-            this.toolStripSeparator5,
+            this.forumCenter,
             this.toolStripSeparator8,
-            this.toolStripButton1,
+            this.miniGame,
             this.toolStripSeparator9,
-            this.toolStripButton2,
+            this.picture,
             this.toolStripSeparator10,
-            this.toolStripButton3,
+            this.tools,
             this.toolStripSeparator11,
             this.game,
             this.toolStripSeparator12,
@@ -358,56 +358,56 @@ namespace Browser.Net
             this.toolStripSeparator7.Name = "toolStripSeparator7";
             this.toolStripSeparator7.Size = new System.Drawing.Size(6, 25);
             // 
-            // toolStripSeparator5
+            // forumCenter
             // 
-            this.toolStripSeparator5.Image = ((System.Drawing.Image)(resources.GetObject("toolStripSeparator5.Image")));
-            this.toolStripSeparator5.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripSeparator5.Name = "toolStripSeparator5";
-            this.toolStripSeparator5.Size = new System.Drawing.Size(73, 22);
-            this.toolStripSeparator5.Text = "论坛中心";
-            this.toolStripSeparator5.Click += new System.EventHandler(this.toolStripSeparator5_Click);
+            this.forumCenter.Image = ((System.Drawing.Image)(resources.GetObject("forumCenter.Image")));
+            this.forumCenter.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.forumCenter.Name = "forumCenter";
+            this.forumCenter.Size = new System.Drawing.Size(73, 22);
+            this.forumCenter.Text = "论坛中心";
+            this.forumCenter.Click += new System.EventHandler(this.forumCenter_Click);
             // 
             // toolStripSeparator8
             // 
             this.toolStripSeparator8.Name = "toolStripSeparator8";
             this.toolStripSeparator8.Size = new System.Drawing.Size(6, 25);
             // 
-            // toolStripButton1
+            // miniGame
             // 
-            this.toolStripButton1.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton1.Image")));
-            this.toolStripButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripButton1.Name = "toolStripButton1";
-            this.toolStripButton1.Size = new System.Drawing.Size(61, 22);
-            this.toolStripButton1.Text = "小游戏";
-            this.toolStripButton1.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.miniGame.Image = ((System.Drawing.Image)(resources.GetObject("miniGame.Image")));
+            this.miniGame.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.miniGame.Name = "miniGame";
+            this.miniGame.Size = new System.Drawing.Size(61, 22);
+            this.miniGame.Text = "小游戏";
+            this.miniGame.Click += new System.EventHandler(this.miniGame_Click);
             // 
             // toolStripSeparator9
             // 
             this.toolStripSeparator9.Name = "toolStripSeparator9";
             this.toolStripSeparator9.Size = new System.Drawing.Size(6, 25);
             // 
-            // toolStripButton2
+            // picture
             // 
-            this.toolStripButton2.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton2.Image")));
-            this.toolStripButton2.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripButton2.Name = "toolStripButton2";
-            this.toolStripButton2.Size = new System.Drawing.Size(73, 22);
-            this.toolStripButton2.Text = "美女图片";
-            this.toolStripButton2.Click += new System.EventHandler(this.toolStripButton2_Click);
+            this.picture.Image = ((System.Drawing.Image)(resources.GetObject("picture.Image")));
+            this.picture.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.picture.Name = "picture";
+            this.picture.Size = new System.Drawing.Size(73, 22);
+            this.picture.Text = "美女图片";
+            this.picture.Click += new System.EventHandler(this.picture_Click);
             // 
             // toolStripSeparator10
             // 
             this.toolStripSeparator10.Name = "toolStripSeparator10";
             this.toolStripSeparator10.Size = new System.Drawing.Size(6, 25);
             // 
-            // toolStripButton3
+            // tools
             // 
-            this.toolStripButton3.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton3.Image")));
-            this.toolStripButton3.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripButton3.Name = "toolStripButton3";
-            this.toolStripButton3.Size = new System.Drawing.Size(73, 22);
-            this.toolStripButton3.Text = "辅助工具";
-            this.toolStripButton3.Click += new System.EventHandler(this.toolStripButton3_Click);
+            this.tools.Image = ((System.Drawing.Image)(resources.GetObject("tools.Image")));
+            this.tools.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.tools.Name = "tools";
+            this.tools.Size = new System.Drawing.Size(73, 22);
+            this.tools.Text = "辅助工具";
+            this.tools.Click += new System.EventHandler(this.tools_Click);
             // 
             // toolStripSeparator11
             // 
@@ -433,12 +433,12 @@ namespace Browser.Net
             // 
             this.toolStripDropDownButton1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.toolStripDropDownButton1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.ToolStripMenuItem11,
-            this.ToolStripMenuItem10,
-            this.ToolStripMenuItem9,
-            this.toolStripMenuItem3,
-            this.toolStripMenuItem1,
-            this.toolStripMenuItem2});
+            this.refreshToolStripMenuItem,
+            this.refreshAllToolStripMenuItem,
+            this.autoRefreshToolStripMenuItem,
+            this.refreshSetToolStripMenuItem,
+            this.titleToolStripMenuItem,
+            this.bossKeyToolStripMenuItem});
             this.toolStripDropDownButton1.Image = ((System.Drawing.Image)(resources.GetObject("toolStripDropDownButton1.Image")));
             this.toolStripDropDownButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripDropDownButton1.Name = "toolStripDropDownButton1";
@@ -446,47 +446,47 @@ namespace Browser.Net
             this.toolStripDropDownButton1.Text = "系统设置";
             this.toolStripDropDownButton1.Click += new System.EventHandler(this.toolStripDropDownButton1_Click);
             // 
-            // ToolStripMenuItem11
+            // refreshToolStripMenuItem
             // 
-            this.ToolStripMenuItem11.Name = "ToolStripMenuItem11";
-            this.ToolStripMenuItem11.Size = new System.Drawing.Size(142, 22);
-            this.ToolStripMenuItem11.Text = "刷新";
-            this.ToolStripMenuItem11.Click += new System.EventHandler(this.ToolStripMenuItem_Click);
+            this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
+            this.refreshToolStripMenuItem.Size = new System.Drawing.Size(142, 22);
+            this.refreshToolStripMenuItem.Text = "刷新";
+            this.refreshToolStripMenuItem.Click += new System.EventHandler(this.refreshToolStripMenuItem_Click);
             // 
-            // ToolStripMenuItem10
+            // refreshAllToolStripMenuItem
             // 
-            this.ToolStripMenuItem10.Name = "ToolStripMenuItem10";
-            this.ToolStripMenuItem10.Size = new System.Drawing.Size(142, 22);
-            this.ToolStripMenuItem10.Text = "全部刷新";
-            this.ToolStripMenuItem10.Click += new System.EventHandler(this.ToolStripMenuItem10_Click);
+            this.refreshAllToolStripMenuItem.Name = "refreshAllToolStripMenuItem";
+            this.refreshAllToolStripMenuItem.Size = new System.Drawing.Size(142, 22);
+            this.refreshAllToolStripMenuItem.Text = "全部刷新";
+            this.refreshAllToolStripMenuItem.Click += new System.EventHandler(this.refreshAllToolStripMenuItem_Click);
             // 
-            // ToolStripMenuItem9
+            // autoRefreshToolStripMenuItem
             // 
-            this.ToolStripMenuItem9.Name = "ToolStripMenuItem9";
-            this.ToolStripMenuItem9.Size = new System.Drawing.Size(142, 22);
-            this.ToolStripMenuItem9.Text = "自动全部刷新";
-            this.ToolStripMenuItem9.Click += new System.EventHandler(this.ToolStripMenuItem9_Click);
+            this.autoRefreshToolStripMenuItem.Name = "autoRefreshToolStripMenuItem";
+            this.autoRefreshToolStripMenuItem.Size = new System.Drawing.Size(142, 22);
+            this.autoRefreshToolStripMenuItem.Text = "自动全部刷新";
+            this.autoRefreshToolStripMenuItem.Click += new System.EventHandler(this.autoRefreshToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem3
+            // refreshSetToolStripMenuItem
             // 
-            this.toolStripMenuItem3.Name = "toolStripMenuItem3";
-            this.toolStripMenuItem3.Size = new System.Drawing.Size(142, 22);
-            this.toolStripMenuItem3.Text = "刷新设置";
-            this.toolStripMenuItem3.Click += new System.EventHandler(this.toolStripMenuItem3_Click);
+            this.refreshSetToolStripMenuItem.Name = "refreshSetToolStripMenuItem";
+            this.refreshSetToolStripMenuItem.Size = new System.Drawing.Size(142, 22);
+            this.refreshSetToolStripMenuItem.Text = "刷新设置";
+            this.refreshSetToolStripMenuItem.Click += new System.EventHandler(this.refreshSetToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem1
+            // titleToolStripMenuItem
             // 
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(142, 22);
-            this.toolStripMenuItem1.Text = "修改标题";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.titleToolStripMenuItem.Name = "titleToolStripMenuItem";
+            this.titleToolStripMenuItem.Size = new System.Drawing.Size(142, 22);
+            this.titleToolStripMenuItem.Text = "修改标题";
+            this.titleToolStripMenuItem.Click += new System.EventHandler(this.titleToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem2
+            // bossKeyToolStripMenuItem
             // 
-            this.toolStripMenuItem2.Name = "toolStripMenuItem2";
-            this.toolStripMenuItem2.Size = new System.Drawing.Size(142, 22);
-            this.toolStripMenuItem2.Text = "老板键设置";
-            this.toolStripMenuItem2.Click += new System.EventHandler(this.toolStripMenuItem2_Click);
+            this.bossKeyToolStripMenuItem.Name = "bossKeyToolStripMenuItem";
+            this.bossKeyToolStripMenuItem.Size = new System.Drawing.Size(142, 22);
+            this.bossKeyToolStripMenuItem.Text = "老板键设置";
+            this.bossKeyToolStripMenuItem.Click += new System.EventHandler(this.bossKeyToolStripMenuItem_Click);
             // 
             // timer1
             // 
@@ -647,7 +647,7 @@ namespace Browser.Net
                 else
                     allRef2 = false;
 
-                ToolStripMenuItem9.Checked = allRef2;
+                autoRefreshToolStripMenuItem.Checked = allRef2;
 
             } catch(Exception ee){}
 
@@ -910,7 +910,7 @@ namespace Browser.Net
              }
         }
         //添加收藏
-        private void ex_home_Activate(object sender, System.EventArgs e)
+        private void ex_favorite_Activate(object sender, System.EventArgs e)
         {
             try
             {
@@ -1126,22 +1126,22 @@ namespace Browser.Net
             greatPage("http://www.gamehall.example/zhanbao/");
         }
 
-        private void toolStripSeparator5_Click(object sender, EventArgs e)
+        private void forumCenter_Click(object sender, EventArgs e)
         {
             greatPage("http://bbs.gamehall.example/bbs/");
         }
 
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void miniGame_Click(object sender, EventArgs e)
         {
             greatPage("http://flash.gamehall.example/");
         }
 
-        private void toolStripButton2_Click(object sender, EventArgs e)
+        private void picture_Click(object sender, EventArgs e)
         {
             greatPage("http://pic.gamehall.example/");
         }
 
-        private void toolStripButton3_Click(object sender, EventArgs e)
+        private void tools_Click(object sender, EventArgs e)
         {
             greatPage("http://www.gamehall.example/download/");
         }
@@ -1156,7 +1156,7 @@ namespace Browser.Net
 
         }
 
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void titleToolStripMenuItem_Click(object sender, EventArgs e)
         {
             UpdateFavorites up = new UpdateFavorites();
             up.Owner = this;
@@ -1183,14 +1183,14 @@ namespace Browser.Net
 
         }
 
-        private void toolStripMenuItem2_Click(object sender, EventArgs e)
+        private void bossKeyToolStripMenuItem_Click(object sender, EventArgs e)
         {
             lbForm ff = new lbForm();
             ff.Owner = this;
             ff.ShowDialog();
         }
 
-        private void ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void refreshToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1206,7 +1206,7 @@ namespace Browser.Net
              }
         }
 
-        private void ToolStripMenuItem9_Click(object sender, EventArgs e)
+        private void autoRefreshToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem cc = (ToolStripMenuItem) sender;
             bool cc2 = !cc.Checked;
@@ -1222,7 +1222,7 @@ namespace Browser.Net
             catch (Exception ex){}
         }
 
-        private void ToolStripMenuItem10_Click(object sender, EventArgs e)
+        private void refreshAllToolStripMenuItem_Click(object sender, EventArgs e)
         {
             System.Collections.IEnumerator e3 = dp_main.Documents.GetEnumerator();
             while (e3.MoveNext())
@@ -1243,7 +1243,7 @@ namespace Browser.Net
 
         private void timer1_Tick(object sender, EventArgs e)
         {
-            if (ToolStripMenuItem9.Checked)
+            if (autoRefreshToolStripMenuItem.Checked)
             {
                 System.Collections.IEnumerator e3 = dp_main.Documents.GetEnumerator();
                 while (e3.MoveNext())
@@ -1263,7 +1263,7 @@ namespace Browser.Net
             }
         }
 
-        private void toolStripMenuItem3_Click(object sender, EventArgs e)
+        private void refreshSetToolStripMenuItem_Click(object sender, EventArgs e)
         {
             RefreshSet ff = new RefreshSet();
             ff.Owner = this;

@@ -61,17 +61,17 @@ namespace Browser.Net.Tests
                 try
                 {
                     IEWindow w = OpenLocal(m, "收藏:测试");
-                    Ui.Field<ToolStripItem>(m, "ex_home").PerformClick();
+                    Ui.Field<ToolStripItem>(m, "ex_favorite").PerformClick();
                     Assert.True(File.Exists(Folder + @"\收藏测试.url"));
                     TreeNode node = Saved(m).Single(n => n.Text == "收藏测试");
                     Assert.Equal(w.Tag, node.Tag);
                     int files = Directory.GetFiles(Folder).Length;
                     Panel(m).Activate();
-                    Ui.Field<ToolStripItem>(m, "ex_home").PerformClick();
+                    Ui.Field<ToolStripItem>(m, "ex_favorite").PerformClick();
                     Assert.Equal(files, Directory.GetFiles(Folder).Length);
                     Assert.True(m.Visible);
                     OpenLocal(m, @"../..\逃出");
-                    Ui.Field<ToolStripItem>(m, "ex_home").PerformClick();
+                    Ui.Field<ToolStripItem>(m, "ex_favorite").PerformClick();
                     Assert.False(File.Exists(Folder + @"\..\..\逃出.url"));
                     Assert.Contains(Saved(m), n => n.Text == "....逃出");
                 }
@@ -114,13 +114,13 @@ namespace Browser.Net.Tests
                     ft.tv_colltion.CollapseAll();
                     ft.tv_colltion.SelectedNode = null; // as before any selection: Mono selects the first node once the tree shows
                     Release(ft, MouseButtons.Right, 5, ft.tv_colltion.ClientSize.Height - 5); // empty space below the nodes
-                    Ui.Field<ToolStripItem>(ft, "gameNews").PerformClick();
+                    Ui.Field<ToolStripItem>(ft, "gameSearch").PerformClick();
                     Ui.Field<ToolStripItem>(ft, "gameDelete").PerformClick();
                     Assert.Single(Ui.Pages(m));
                     Assert.Contains(Saved(m), n => n.Text == "删除测试");
                     TreeNode game = ft.tv_colltion.Nodes[1].Nodes[0];
                     Release(ft, game, MouseButtons.Right);
-                    Ui.Field<ToolStripItem>(ft, "gameNews").PerformClick();
+                    Ui.Field<ToolStripItem>(ft, "gameSearch").PerformClick();
                     Assert.Equal("http://www.playportal.example/page/Article/search.asp?query=" + HttpUtility.UrlEncode("乐土") + "&space=0", Ui.Pages(m).Last().Tag);
                     Ui.Field<ToolStripItem>(ft, "gameDelete").PerformClick();
                     Assert.Contains(Saved(m), n => n.Text == "删除测试");

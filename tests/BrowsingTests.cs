@@ -95,7 +95,7 @@ namespace Browser.Net.Tests
                 MainBrowser m = Ui.Start();
                 try
                 {
-                    string[] buttons = { "mainPage", "gonglue", "news", "forume", "club", "toolStripSeparator5", "toolStripButton1", "toolStripButton2", "toolStripButton3" };
+                    string[] buttons = { "mainPage", "gonglue", "news", "forume", "club", "forumCenter", "miniGame", "picture", "tools" };
                     foreach (string b in buttons) Activate(m, b);
                     Assert.Equal(new object[] {
                         "http://www.gamehall.example", "http://www.gamehall.example/info/", "http://bbs.gamehall.example/",
@@ -173,13 +173,13 @@ namespace Browser.Net.Tests
                     try
                     {
                         IEWindow[] pages = Ui.OpenPages(m, s, 20);
-                        Activate(m, "ToolStripMenuItem10");
+                        Activate(m, "refreshAllToolStripMenuItem");
                         string[] texts = Ui.Reloaded(pages, new string[21]);
-                        Activate(m, "ToolStripMenuItem11");
+                        Activate(m, "refreshToolStripMenuItem");
                         Ui.Until(() => pages[20].b_oa.DocumentText != texts[20]);
                         Assert.Equal(texts[1], pages[1].b_oa.DocumentText);
                         texts[20] = pages[20].b_oa.DocumentText;
-                        Activate(m, "ToolStripMenuItem10");
+                        Activate(m, "refreshAllToolStripMenuItem");
                         Ui.Reloaded(pages, texts);
                         Assert.Equal("星岚游戏", m.dp_main.Documents.OfType<Favorites>().Single().TabText);
                     }

@@ -50,21 +50,21 @@ namespace Browser.Net.Tests
                     try
                     {
                         MainBrowser.timer1.Interval = 1000;
-                        Menu(m, "ToolStripMenuItem9");
+                        Menu(m, "autoRefreshToolStripMenuItem");
                         Assert.Equal("True", Saved("allRef.txt"));
                         IEWindow[] pages = Ui.OpenPages(m, s, 20);
                         string[] texts = Ui.Reloaded(pages, new string[21]);
                         Ui.Reloaded(pages, texts);
-                        Menu(m, "ToolStripMenuItem9");
+                        Menu(m, "autoRefreshToolStripMenuItem");
                         Assert.Equal("False", Saved("allRef.txt"));
                         texts = Ui.Reloaded(pages, new string[21]);
                         DateTime end = DateTime.Now.AddSeconds(2);
                         while (DateTime.Now < end) Application.DoEvents();
                         Assert.Equal(texts, pages.Select(p => p.b_oa.DocumentText));
-                        Menu(m, "ToolStripMenuItem9");
+                        Menu(m, "autoRefreshToolStripMenuItem");
                         Ui.Close(m);
                         m = Ui.Show();
-                        Assert.True(m.ToolStripMenuItem9.Checked);
+                        Assert.True(m.autoRefreshToolStripMenuItem.Checked);
                     }
                     finally { Ui.Close(m); }
                 });
@@ -80,12 +80,12 @@ namespace Browser.Net.Tests
                 {
                     string shown = null;
                     Ui.OnDialog<RefreshSet>(d => { shown = Ui.Field<TextBox>(d, "txtTimer").Text; d.Close(); });
-                    Menu(m, "toolStripMenuItem3");
+                    Menu(m, "refreshSetToolStripMenuItem");
                     Assert.Equal("20000", shown);
-                    Assert.False(Enter<RefreshSet>(m, "toolStripMenuItem3", "txtTimer", "abc"));
-                    Assert.False(Enter<RefreshSet>(m, "toolStripMenuItem3", "txtTimer", "0"));
+                    Assert.False(Enter<RefreshSet>(m, "refreshSetToolStripMenuItem", "txtTimer", "abc"));
+                    Assert.False(Enter<RefreshSet>(m, "refreshSetToolStripMenuItem", "txtTimer", "0"));
                     Assert.False(File.Exists("timer.txt"));
-                    Assert.True(Enter<RefreshSet>(m, "toolStripMenuItem3", "txtTimer", "3000"));
+                    Assert.True(Enter<RefreshSet>(m, "refreshSetToolStripMenuItem", "txtTimer", "3000"));
                     Assert.Equal(3000, MainBrowser.timer1.Interval);
                     Ui.Close(m);
                     m = Ui.Show();
@@ -112,7 +112,7 @@ namespace Browser.Net.Tests
                         Ui.Field<TextBox>(d, "txtIcon").Text = icon;
                         Ui.Click(d, "btnOK");
                     });
-                    Menu(m, "toolStripMenuItem1");
+                    Menu(m, "titleToolStripMenuItem");
                     Assert.Equal("我的大厅", m.Text);
                     Assert.Equal("我的大厅", MainBrowser.notifyIcon1.Text);
                     Assert.Equal(icon, Saved("icon.txt"));
@@ -120,7 +120,7 @@ namespace Browser.Net.Tests
                     m = Ui.Show();
                     Assert.Equal("我的大厅", m.Text);
                     Assert.Equal(16, m.Icon.Width);
-                    Enter<UpdateFavorites>(m, "toolStripMenuItem1", "txtTitle", " ");
+                    Enter<UpdateFavorites>(m, "titleToolStripMenuItem", "txtTitle", " ");
                     Assert.Equal("星玩网游戏大厅", m.Text);
                 }
                 finally { Ui.Close(m); }
@@ -135,7 +135,7 @@ namespace Browser.Net.Tests
                 MainBrowser m = Ui.Start();
                 try
                 {
-                    Enter<lbForm>(m, "toolStripMenuItem2", "txtKey", "kx");
+                    Enter<lbForm>(m, "bossKeyToolStripMenuItem", "txtKey", "kx");
                     Assert.Equal("k", MainBrowser.key);
                     Assert.Equal("kx", Saved("key.txt"));
                     BossKey(m, Keys.K);
@@ -144,7 +144,7 @@ namespace Browser.Net.Tests
                     BossKey(m, Keys.K);
                     Assert.True(m.Visible);
                     Assert.True(MainBrowser.notifyIcon1.Visible);
-                    Enter<lbForm>(m, "toolStripMenuItem2", "txtKey", "");
+                    Enter<lbForm>(m, "bossKeyToolStripMenuItem", "txtKey", "");
                     Assert.Equal("b", MainBrowser.key);
                     Ui.Close(m);
                     m = Ui.Show();
