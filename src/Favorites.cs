@@ -2045,7 +2045,7 @@ namespace Browser.Net
             }
 
         }
-        private void GreetTree(TreeNode trn)
+        private void CreateTree(TreeNode trn)
         {
             // Fills trn with the folders and files found under the directory path held in trn.Tag,
             // recursing into each subfolder. trn.Tag must be a directory path string. A null Tag
@@ -2063,7 +2063,7 @@ namespace Browser.Net
                 // Folder nodes use image 0, and file nodes use image 1.
                 tn.ImageIndex = 0;
                 trn.Nodes.Add(tn);
-                GreetTree(tn);
+                CreateTree(tn);
             }
             fd = Directory.GetFiles(trn.Tag.ToString());
             for (int i = 0; i < fd.Length; i++)
@@ -2084,7 +2084,7 @@ namespace Browser.Net
             try
             {
                 // Headers have a null Tag, and the catch makes selecting one do nothing.
-                greatPage(e.Node.Tag.ToString());
+                createPage(e.Node.Tag.ToString());
             }
             catch (Exception)
             {
@@ -2093,9 +2093,9 @@ namespace Browser.Net
         /// <summary>
         /// Opens url in a new IEWindow placed as a document in the same DockPanel that hosts this
         /// panel. A new window is created on every call and never reused, so this panel must
-        /// already be shown in a DockPanel. The url is assigned after Show and before Thred runs.
+        /// already be shown in a DockPanel. The url is assigned after Show and before OpenUrl runs.
         /// </summary>
-        public void greatPage(string url)
+        public void createPage(string url)
         {
             IEWindow ie = new IEWindow();
             // Limiting DockAreas to Document makes the page appear as a tab in the document area
@@ -2103,14 +2103,14 @@ namespace Browser.Net
             ie.DockAreas = WeifenLuo.WinFormsUI.Docking.DockAreas.Document;
             ie.Show(this.DockPanel);
             ie.url = url;
-            ie.Thred();
+            ie.OpenUrl();
         }
         /// <summary>
         /// Starts navigation in the given browser control. The boxed 0 passes no navigation flags,
         /// and one empty string is passed as target frame, post data and headers. The wait cursor
         /// is set just before the call.
         /// </summary>
-        public void openB(string url, AxSHDocVw.AxWebBrowser ax)
+        public void openInBrowser(string url, AxSHDocVw.AxWebBrowser ax)
         {
             object missing = 0;
             String str = "";
@@ -2134,7 +2134,7 @@ namespace Browser.Net
             if (tv_colltion.SelectedNode == null) return;
             TreeNode tn = tv_colltion.SelectedNode.TreeView.SelectedNode;
             gno = tn.Text.ToString().Trim();
-            greatPage("http://www.playportal.example/page/Article/search.asp?query=" + HttpUtility.UrlEncode(gno) + "&space=0");
+            createPage("http://www.playportal.example/page/Article/search.asp?query=" + HttpUtility.UrlEncode(gno) + "&space=0");
         }
         private void gameTool_Click(object sender, System.EventArgs e)
         {
@@ -2146,7 +2146,7 @@ namespace Browser.Net
                 gno = tn.Text.ToString().Trim().Substring(0, 4);
             else
                 gno = tn.Text.ToString().Trim();
-            greatPage("http://www.playportal.example/page/Article/search.asp?query=" + HttpUtility.UrlEncode(gno) + "&space=0");
+            createPage("http://www.playportal.example/page/Article/search.asp?query=" + HttpUtility.UrlEncode(gno) + "&space=0");
         }
         /// <summary>
         /// Builds the same four-character query as gameTool_Click and opens the same search page.
@@ -2159,7 +2159,7 @@ namespace Browser.Net
                 gno = tn.Text.ToString().Trim().Substring(0, 4);
             else
                 gno = tn.Text.ToString().Trim();
-            greatPage("http://www.playportal.example/page/Article/search.asp?query=" + HttpUtility.UrlEncode(gno) + "&space=0");
+            createPage("http://www.playportal.example/page/Article/search.asp?query=" + HttpUtility.UrlEncode(gno) + "&space=0");
         }
 
         private void gameDelete_Click(object sender, System.EventArgs e)
@@ -2218,7 +2218,7 @@ namespace Browser.Net
                     // and the catch makes the click do nothing. Releasing over empty space gives a
                     // null node with the same result. Bookmarks whose shortcut could not be read
                     // carry "" and are skipped by this test.
-                    if (tn.Tag.ToString() != "") greatPage(tn.Tag.ToString());
+                    if (tn.Tag.ToString() != "") createPage(tn.Tag.ToString());
                 }
                 catch (Exception)
                 {
@@ -2236,7 +2236,7 @@ namespace Browser.Net
             {
                 // With nothing selected, or with a header selected, the NullReferenceException is
                 // caught and nothing opens.
-                greatPage(tv_colltion.SelectedNode.Tag.ToString());
+                createPage(tv_colltion.SelectedNode.Tag.ToString());
             }
             catch (Exception)
             {

@@ -11,7 +11,7 @@ namespace Browser.Net
     {
         public AxSHDocVw.AxWebBrowser b_oa;
         /// <summary>
-        /// Thred 打开的地址
+        /// OpenUrl 打开的地址
         /// </summary>
         public string url;
 
@@ -46,9 +46,9 @@ namespace Browser.Net
         /// <summary>
         /// 开始打开 url
         /// </summary>
-        public void Thred()
+        public void OpenUrl()
         {
-            Favorites.GetForm().openB(url, b_oa);
+            Favorites.GetForm().openInBrowser(url, b_oa);
         }
 
         /// <summary>

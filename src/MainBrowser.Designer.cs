@@ -778,7 +778,7 @@ namespace Browser.Net
         private void dp_main_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
         {
         }
-        private void GreatMenu()
+        private void CreateMenu()
         {
             MenuItem mi_file = mm_main.MenuItems.Add("文件");
             mi_file.MenuItems.Add("打开", new EventHandler(menuItem2_Click));
@@ -806,7 +806,7 @@ namespace Browser.Net
         {
             if (e.KeyChar == '\r')
             {
-                greatPage(fc_url.Text);
+                createPage(fc_url.Text);
             }
 
         }
@@ -824,7 +824,7 @@ namespace Browser.Net
             }
 
         }
-        public void greatPage(string url)
+        public void createPage(string url)
         {
             IEWindow wind = new IEWindow();
             wind.DockAreas = WeifenLuo.WinFormsUI.Docking.DockAreas.Document;
@@ -833,7 +833,7 @@ namespace Browser.Net
             {
                 wind.Show(dp_main);
                 wind.url=url;
-                wind.Thred();
+                wind.OpenUrl();
             }
             catch (Exception ee)
             {
@@ -841,7 +841,7 @@ namespace Browser.Net
         }
         private void Init()
         {
-            GreatMenu();
+            CreateMenu();
             of_main.Start(this);
             //其他
             fc_url.Location = new System.Drawing.Point(3, tb_explorer.Location.Y + 2);
@@ -860,7 +860,7 @@ namespace Browser.Net
              }
             //默认页面
             fc_url.Text = "http://www.gamehall.example";
-          greatPage("http://www.gamehall.example");
+          createPage("http://www.gamehall.example");
         }
         #region 各功能的函数
         //前进
@@ -1034,7 +1034,7 @@ namespace Browser.Net
             if (opf_newfile.ShowDialog() == DialogResult.OK)
             {
                 string s = opf_newfile.FileName;
-                greatPage(s);
+                createPage(s);
             }
 
 
@@ -1093,57 +1093,57 @@ namespace Browser.Net
 
         private void mainPage_Click(object sender, EventArgs e)
         {
-            greatPage("http://www.gamehall.example");
+            createPage("http://www.gamehall.example");
         }
 
         private void forume_Click(object sender, EventArgs e)
         {
-            greatPage("http://bbs.gamehall.example/bbs/forumdisplay.php?fid=2");
+            createPage("http://bbs.gamehall.example/bbs/forumdisplay.php?fid=2");
         }
         private void tbSearch_Click(object sender, EventArgs e)
         {
-            greatPage("http://www.gamehall.example/page/Article/search.asp?query=" + txtKey.Text.Trim() + "&space=0");
+            createPage("http://www.gamehall.example/page/Article/search.asp?query=" + txtKey.Text.Trim() + "&space=0");
         }
 
         private void tbSearch_Click_1(object sender, EventArgs e)
         {
             if(txtKey.Text.Trim()!="")
-            greatPage("http://www.gamehall.example/page/Article/search.asp?query=" + System.Web.HttpUtility.UrlEncode(txtKey.Text.Trim()) + "&space=0&rn=20&formhash=4a954483&imageField2.x=21&imageField2.y=16");
+            createPage("http://www.gamehall.example/page/Article/search.asp?query=" + System.Web.HttpUtility.UrlEncode(txtKey.Text.Trim()) + "&space=0&rn=20&formhash=4a954483&imageField2.x=21&imageField2.y=16");
         }
 
         private void gonglue_Click(object sender, EventArgs e)
         {
-            greatPage("http://www.gamehall.example/info/");
+            createPage("http://www.gamehall.example/info/");
         }
 
         private void news_Click(object sender, EventArgs e)
         {
-            greatPage("http://bbs.gamehall.example/");
+            createPage("http://bbs.gamehall.example/");
         }
 
         private void club_Click(object sender, EventArgs e)
         {
-            greatPage("http://www.gamehall.example/zhanbao/");
+            createPage("http://www.gamehall.example/zhanbao/");
         }
 
         private void forumCenter_Click(object sender, EventArgs e)
         {
-            greatPage("http://bbs.gamehall.example/bbs/");
+            createPage("http://bbs.gamehall.example/bbs/");
         }
 
         private void miniGame_Click(object sender, EventArgs e)
         {
-            greatPage("http://flash.gamehall.example/");
+            createPage("http://flash.gamehall.example/");
         }
 
         private void picture_Click(object sender, EventArgs e)
         {
-            greatPage("http://pic.gamehall.example/");
+            createPage("http://pic.gamehall.example/");
         }
 
         private void tools_Click(object sender, EventArgs e)
         {
-            greatPage("http://www.gamehall.example/download/");
+            createPage("http://www.gamehall.example/download/");
         }
 
         private void toolStripButton4_Click(object sender, EventArgs e)

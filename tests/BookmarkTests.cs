@@ -41,7 +41,7 @@ namespace Browser.Net.Tests
         {
             string page = Path.Combine(Environment.CurrentDirectory, "page.htm");
             File.WriteAllText(page, "<html><head><title>" + title + "</title></head></html>");
-            m.greatPage(page);
+            m.createPage(page);
             IEWindow w = (IEWindow)m.dp_main.ActiveDocument;
             Ui.Until(() => w.TabText == title);
             return w;

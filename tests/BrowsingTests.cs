@@ -58,7 +58,7 @@ namespace Browser.Net.Tests
                     MainBrowser m = Ui.Start();
                     try
                     {
-                        m.greatPage(s.Root + "a");
+                        m.createPage(s.Root + "a");
                         IEWindow w = Active(m);
                         Loaded(w, "a");
                         object none = null;

@@ -102,7 +102,7 @@ namespace Browser.Net.Tests
         /// start page first.</summary>
         public static IEWindow[] OpenPages(MainBrowser m, Server s, int n)
         {
-            for (int i = 1; i <= n; i++) m.greatPage(s.Root + "a-page-with-a-rather-long-title-" + i);
+            for (int i = 1; i <= n; i++) m.createPage(s.Root + "a-page-with-a-rather-long-title-" + i);
             return Pages(m);
         }
 
