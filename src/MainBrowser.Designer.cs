@@ -600,14 +600,14 @@ namespace Browser.Net
             {
                 if (File.Exists(Environment.CurrentDirectory.ToString() + @"\timer.txt"))
                 {
-                    StreamReader bosskeystr = File.OpenText(Environment.CurrentDirectory.ToString() + @"\timer.txt");
+                    StreamReader timerstr = File.OpenText(Environment.CurrentDirectory.ToString() + @"\timer.txt");
                     string docstr1;
-                    while (bosskeystr.Peek() != -1)
+                    while (timerstr.Peek() != -1)
                     {
-                        docstr1 = bosskeystr.ReadLine();
+                        docstr1 = timerstr.ReadLine();
                         refTimer += docstr1;
                     }
-                    bosskeystr.Close();
+                    timerstr.Close();
                 }
                 else
                 {
@@ -628,15 +628,15 @@ namespace Browser.Net
             {
                 if (File.Exists(Environment.CurrentDirectory.ToString() + @"\allRef.txt"))
                 {
-                    StreamReader bosskeystr = File.OpenText(Environment.CurrentDirectory.ToString() + @"\allRef.txt");
+                    StreamReader allRefstr = File.OpenText(Environment.CurrentDirectory.ToString() + @"\allRef.txt");
                     string docstr1;
-                    while (bosskeystr.Peek() != -1)
+                    while (allRefstr.Peek() != -1)
                     {
-                        docstr1 = bosskeystr.ReadLine();
+                        docstr1 = allRefstr.ReadLine();
                         allRef += docstr1;
                     }
 
-                    bosskeystr.Close();
+                    allRefstr.Close();
                 }
                 else
                 {
@@ -655,35 +655,35 @@ namespace Browser.Net
 
             //载入图标
             string titleText="";
-            String chkver = "";
+            String iconPath = "";
             try
             {                
                 if (File.Exists(Environment.CurrentDirectory.ToString() + @"\icon.txt"))
                 {
-                    StreamReader bosskeystr = File.OpenText(Environment.CurrentDirectory.ToString() + @"\icon.txt");
+                    StreamReader iconstr = File.OpenText(Environment.CurrentDirectory.ToString() + @"\icon.txt");
                     string docstr1;
-                    while (bosskeystr.Peek() != -1)
+                    while (iconstr.Peek() != -1)
                     {
-                        docstr1 = bosskeystr.ReadLine();
-                        chkver += docstr1;
+                        docstr1 = iconstr.ReadLine();
+                        iconPath += docstr1;
                     }
-                    bosskeystr.Close();
+                    iconstr.Close();
                 }
                 else
                 {
-                    chkver = "";
+                    iconPath = "";
                 }
             }
             catch (Exception)
             { }
-            if (chkver != "")
+            if (iconPath != "")
             {
                 try
                 {
                     Size size1 = new Size(16, 16);
-                    if (File.Exists(chkver))
+                    if (File.Exists(iconPath))
                     {
-                        using (Bitmap bmp1 = new Bitmap(chkver))
+                        using (Bitmap bmp1 = new Bitmap(iconPath))
                         {
                             using (Bitmap tmpbm = new Bitmap(bmp1, size1))
                             {
@@ -712,14 +712,14 @@ namespace Browser.Net
             {
                 if (File.Exists(Environment.CurrentDirectory.ToString() + @"\title.txt"))
                 {
-                    StreamReader bosskeystr = File.OpenText(Environment.CurrentDirectory.ToString() + @"\title.txt");
+                    StreamReader titlestr = File.OpenText(Environment.CurrentDirectory.ToString() + @"\title.txt");
                     string docstr1;
-                    while (bosskeystr.Peek() != -1)
+                    while (titlestr.Peek() != -1)
                     {
-                        docstr1 = bosskeystr.ReadLine();
+                        docstr1 = titlestr.ReadLine();
                         titleText += docstr1;
                     }
-                    bosskeystr.Close();
+                    titlestr.Close();
                 }
                 else
                 {
@@ -1208,16 +1208,16 @@ namespace Browser.Net
 
         private void autoRefreshToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem cc = (ToolStripMenuItem) sender;
-            bool cc2 = !cc.Checked;
+            ToolStripMenuItem item = (ToolStripMenuItem) sender;
+            bool isChecked = !item.Checked;
 
-            cc.Checked = cc2;
+            item.Checked = isChecked;
              
             try
             {
-                StreamWriter bosskeystr = File.CreateText(Environment.CurrentDirectory.ToString() + @"\allRef.txt");
-                bosskeystr.WriteLine(cc2);
-                bosskeystr.Close();
+                StreamWriter allRefstr = File.CreateText(Environment.CurrentDirectory.ToString() + @"\allRef.txt");
+                allRefstr.WriteLine(isChecked);
+                allRefstr.Close();
             }
             catch (Exception ex){}
         }

@@ -83,9 +83,9 @@ namespace Browser.Net
             int refTimer;
             if (!int.TryParse(txtTimer.Text.Trim(), out refTimer) || refTimer <= 0)
                 return;
-            StreamWriter bosskeystr = File.CreateText(Environment.CurrentDirectory.ToString() + @"\timer.txt");
-            bosskeystr.WriteLine(refTimer);
-            bosskeystr.Close();
+            StreamWriter timerstr = File.CreateText(Environment.CurrentDirectory.ToString() + @"\timer.txt");
+            timerstr.WriteLine(refTimer);
+            timerstr.Close();
             MainBrowser.timer1.Interval = refTimer;
             this.DialogResult = DialogResult.OK;
         }

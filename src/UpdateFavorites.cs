@@ -103,12 +103,12 @@ namespace Browser.Net
             string titleText = txtTitle.Text.Trim();
             if (titleText == "")
                 titleText = "星玩网游戏大厅";
-            StreamWriter bosskeystr = File.CreateText(Environment.CurrentDirectory.ToString() + @"\title.txt");
-            bosskeystr.WriteLine(titleText);
-            bosskeystr.Close();
-            bosskeystr = File.CreateText(Environment.CurrentDirectory.ToString() + @"\icon.txt");
-            bosskeystr.WriteLine(txtIcon.Text.Trim());
-            bosskeystr.Close();
+            StreamWriter titlestr = File.CreateText(Environment.CurrentDirectory.ToString() + @"\title.txt");
+            titlestr.WriteLine(titleText);
+            titlestr.Close();
+            StreamWriter iconstr = File.CreateText(Environment.CurrentDirectory.ToString() + @"\icon.txt");
+            iconstr.WriteLine(txtIcon.Text.Trim());
+            iconstr.Close();
             //图标在下次启动时由 MainBrowser_Load 载入
             this.Owner.Text = titleText;
             MainBrowser.notifyIcon1.Text = titleText;
