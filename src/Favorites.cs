@@ -2113,8 +2113,7 @@ namespace Browser.Net
         public void openInBrowser(string url, AxSHDocVw.AxWebBrowser ax)
         {
             object missing = 0;
-            String str = "";
-            object str_mis = str;
+            object str_mis = "";
             Cursor.Current = Cursors.WaitCursor;
             ax.Navigate(url, ref missing, ref str_mis, ref str_mis, ref str_mis);
         }
@@ -2129,23 +2128,22 @@ namespace Browser.Net
         private void gameSearch_Click(object sender, System.EventArgs e)
         {
             string gno;
-            // SelectedNode.TreeView.SelectedNode is the same node as SelectedNode. It is null when
-            // nothing has been selected, and then nothing is searched.
+            // SelectedNode is null when nothing has been selected, and then nothing is searched.
             if (tv_colltion.SelectedNode == null) return;
-            TreeNode tn = tv_colltion.SelectedNode.TreeView.SelectedNode;
-            gno = tn.Text.ToString().Trim();
+            TreeNode tn = tv_colltion.SelectedNode;
+            gno = tn.Text.Trim();
             createPage("http://www.playportal.example/page/Article/search.asp?query=" + HttpUtility.UrlEncode(gno) + "&space=0");
         }
         private void gameTool_Click(object sender, System.EventArgs e)
         {
             string gno;
-            TreeNode tn = tv_colltion.SelectedNode.TreeView.SelectedNode;
+            TreeNode tn = tv_colltion.SelectedNode;
             // Names longer than four characters are cut to their first four for the query; for
             // example, "炎龙骑士的远征" becomes "炎龙骑士". Names of four characters or fewer are sent whole.
-            if (tn.Text.ToString().Trim().Length > 4)
-                gno = tn.Text.ToString().Trim().Substring(0, 4);
+            if (tn.Text.Trim().Length > 4)
+                gno = tn.Text.Trim().Substring(0, 4);
             else
-                gno = tn.Text.ToString().Trim();
+                gno = tn.Text.Trim();
             createPage("http://www.playportal.example/page/Article/search.asp?query=" + HttpUtility.UrlEncode(gno) + "&space=0");
         }
         /// <summary>
@@ -2154,11 +2152,11 @@ namespace Browser.Net
         private void gameForum_Click(object sender, System.EventArgs e)
         {
             string gno;
-            TreeNode tn = tv_colltion.SelectedNode.TreeView.SelectedNode;
-            if (tn.Text.ToString().Trim().Length > 4)
-                gno = tn.Text.ToString().Trim().Substring(0, 4);
+            TreeNode tn = tv_colltion.SelectedNode;
+            if (tn.Text.Trim().Length > 4)
+                gno = tn.Text.Trim().Substring(0, 4);
             else
-                gno = tn.Text.ToString().Trim();
+                gno = tn.Text.Trim();
             createPage("http://www.playportal.example/page/Article/search.asp?query=" + HttpUtility.UrlEncode(gno) + "&space=0");
         }
 
@@ -2166,17 +2164,17 @@ namespace Browser.Net
         {
             // If nothing has been selected yet, SelectedNode is null and nothing is deleted.
             if (tv_colltion.SelectedNode == null) return;
-            TreeNode tn = tv_colltion.SelectedNode.TreeView.SelectedNode;
+            TreeNode tn = tv_colltion.SelectedNode;
             // The file is looked up as "<node text>.url" in the bookmark folder, and only for a
             // node of the bookmark branch, which InitFav built from the files there. For catalog
             // entries and category headers nothing is removed and the branch is just reloaded.
-            if (tn.Parent == tn6 && File.Exists(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Favorites) + "\\星岚收藏\\" + tn.Text.ToString() + ".url"))
+            if (tn.Parent == tn6 && File.Exists(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Favorites) + "\\星岚收藏\\" + tn.Text + ".url"))
             {
                 try
                 {
                     // A file that cannot be deleted, for example because it is locked, read-only
                     // or denied, stays in place with no message.
-                    File.Delete(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Favorites) + "\\星岚收藏\\" + tn.Text.ToString() + ".url");
+                    File.Delete(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Favorites) + "\\星岚收藏\\" + tn.Text + ".url");
                 }
                 catch (Exception)
                 {

@@ -567,9 +567,9 @@ namespace Browser.Net
             string bosskey = "";
             try
             {
-                if (File.Exists(Environment.CurrentDirectory.ToString() + @"\key.txt"))
+                if (File.Exists(Environment.CurrentDirectory + @"\key.txt"))
                 {
-                    StreamReader bosskeystr = File.OpenText(Environment.CurrentDirectory.ToString() + @"\key.txt");
+                    StreamReader bosskeystr = File.OpenText(Environment.CurrentDirectory + @"\key.txt");
                     string docstr1;
                     while (bosskeystr.Peek() != -1)
                     {
@@ -598,9 +598,9 @@ namespace Browser.Net
             int refTimer2 = 20000;
             try
             {
-                if (File.Exists(Environment.CurrentDirectory.ToString() + @"\timer.txt"))
+                if (File.Exists(Environment.CurrentDirectory + @"\timer.txt"))
                 {
-                    StreamReader timerstr = File.OpenText(Environment.CurrentDirectory.ToString() + @"\timer.txt");
+                    StreamReader timerstr = File.OpenText(Environment.CurrentDirectory + @"\timer.txt");
                     string docstr1;
                     while (timerstr.Peek() != -1)
                     {
@@ -626,9 +626,9 @@ namespace Browser.Net
             bool allRef2 = false;
             try
             {
-                if (File.Exists(Environment.CurrentDirectory.ToString() + @"\allRef.txt"))
+                if (File.Exists(Environment.CurrentDirectory + @"\allRef.txt"))
                 {
-                    StreamReader allRefstr = File.OpenText(Environment.CurrentDirectory.ToString() + @"\allRef.txt");
+                    StreamReader allRefstr = File.OpenText(Environment.CurrentDirectory + @"\allRef.txt");
                     string docstr1;
                     while (allRefstr.Peek() != -1)
                     {
@@ -658,9 +658,9 @@ namespace Browser.Net
             String iconPath = "";
             try
             {                
-                if (File.Exists(Environment.CurrentDirectory.ToString() + @"\icon.txt"))
+                if (File.Exists(Environment.CurrentDirectory + @"\icon.txt"))
                 {
-                    StreamReader iconstr = File.OpenText(Environment.CurrentDirectory.ToString() + @"\icon.txt");
+                    StreamReader iconstr = File.OpenText(Environment.CurrentDirectory + @"\icon.txt");
                     string docstr1;
                     while (iconstr.Peek() != -1)
                     {
@@ -710,9 +710,9 @@ namespace Browser.Net
 
             try
             {
-                if (File.Exists(Environment.CurrentDirectory.ToString() + @"\title.txt"))
+                if (File.Exists(Environment.CurrentDirectory + @"\title.txt"))
                 {
-                    StreamReader titlestr = File.OpenText(Environment.CurrentDirectory.ToString() + @"\title.txt");
+                    StreamReader titlestr = File.OpenText(Environment.CurrentDirectory + @"\title.txt");
                     string docstr1;
                     while (titlestr.Peek() != -1)
                     {
@@ -742,7 +742,7 @@ namespace Browser.Net
         /// <param name="e"></param>
         private void keyboardHook_KeyDown(object sender, KeyEventArgs e)
         {
-            if (key.ToLower() == e.KeyCode.ToString().ToLower() && e.Alt.ToString() == "True")
+            if (key.ToLower() == e.KeyCode.ToString().ToLower() && e.Alt)
             {
 
                 if (this.Visible == true)
@@ -919,7 +919,6 @@ namespace Browser.Net
             }
             catch (Exception err) { }
             string url = fc_url.Text;
-            string savepath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Favorites);
             try
             {
                 IEWindow temp = (IEWindow)dp_main.ActiveDocument;
@@ -1215,7 +1214,7 @@ namespace Browser.Net
              
             try
             {
-                StreamWriter allRefstr = File.CreateText(Environment.CurrentDirectory.ToString() + @"\allRef.txt");
+                StreamWriter allRefstr = File.CreateText(Environment.CurrentDirectory + @"\allRef.txt");
                 allRefstr.WriteLine(isChecked);
                 allRefstr.Close();
             }

@@ -83,7 +83,7 @@ namespace Browser.Net
             int refTimer;
             if (!int.TryParse(txtTimer.Text.Trim(), out refTimer) || refTimer <= 0)
                 return;
-            StreamWriter timerstr = File.CreateText(Environment.CurrentDirectory.ToString() + @"\timer.txt");
+            StreamWriter timerstr = File.CreateText(Environment.CurrentDirectory + @"\timer.txt");
             timerstr.WriteLine(refTimer);
             timerstr.Close();
             MainBrowser.timer1.Interval = refTimer;

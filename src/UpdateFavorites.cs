@@ -94,8 +94,8 @@ namespace Browser.Net
         private void UpdateFavorites_Load(object sender, EventArgs e)
         {
             txtTitle.Text = this.Owner.Text;
-            if (File.Exists(Environment.CurrentDirectory.ToString() + @"\icon.txt"))
-                txtIcon.Text = File.ReadAllText(Environment.CurrentDirectory.ToString() + @"\icon.txt").Trim();
+            if (File.Exists(Environment.CurrentDirectory + @"\icon.txt"))
+                txtIcon.Text = File.ReadAllText(Environment.CurrentDirectory + @"\icon.txt").Trim();
         }
 
         private void btnOK_Click(object sender, EventArgs e)
@@ -103,10 +103,10 @@ namespace Browser.Net
             string titleText = txtTitle.Text.Trim();
             if (titleText == "")
                 titleText = "星玩网游戏大厅";
-            StreamWriter titlestr = File.CreateText(Environment.CurrentDirectory.ToString() + @"\title.txt");
+            StreamWriter titlestr = File.CreateText(Environment.CurrentDirectory + @"\title.txt");
             titlestr.WriteLine(titleText);
             titlestr.Close();
-            StreamWriter iconstr = File.CreateText(Environment.CurrentDirectory.ToString() + @"\icon.txt");
+            StreamWriter iconstr = File.CreateText(Environment.CurrentDirectory + @"\icon.txt");
             iconstr.WriteLine(txtIcon.Text.Trim());
             iconstr.Close();
             //图标在下次启动时由 MainBrowser_Load 载入

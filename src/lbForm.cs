@@ -80,7 +80,7 @@ namespace Browser.Net
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            StreamWriter bosskeystr = File.CreateText(Environment.CurrentDirectory.ToString() + @"\key.txt");
+            StreamWriter bosskeystr = File.CreateText(Environment.CurrentDirectory + @"\key.txt");
             bosskeystr.WriteLine(txtKey.Text.Trim());
             bosskeystr.Close();
             if (txtKey.Text.Trim() != "")
