@@ -17,12 +17,12 @@ namespace Browser.Net
         /// Root of the saved-bookmark branch. It is a field so InitFav can clear and refill it
         /// after Init has added it to the tree.
         /// </summary>
-        TreeNode tn6 = new TreeNode();
+        TreeNode tn_favorites = new TreeNode();
         private System.ComponentModel.IContainer components;
 
         static string murl;
 
-        #region ???
+        #region 字段与构造
         /// <summary>
         /// Required designer variable.
         /// </summary>
@@ -163,19 +163,20 @@ namespace Browser.Net
             Init();
         }
         /// <summary>
-        /// Builds the whole tree. Run it only once per instance: tn6 is a field, and
+        /// Builds the whole tree. Run it only once per instance: tn_favorites is a field, and
         /// TreeNodeCollection.Add throws ArgumentException for a node that already belongs to a
-        /// tree. A second call therefore fails at the add of tn6, after nothing new has been shown.
+        /// tree. A second call therefore fails at the add of tn_favorites, after nothing new has been
+        /// shown.
         /// </summary>
         public void Init()
         {
             tv_colltion.ExpandAll();
-            tn6.Text = "星岚收藏";
-            tn6.Expand();
-            tn6.ImageIndex = 1;
+            tn_favorites.Text = "星岚收藏";
+            tn_favorites.Expand();
+            tn_favorites.ImageIndex = 1;
             // The bookmark branch is added first so it stays the top node. Its children are filled
             // in later by InitFav, once the catalog is in place.
-            tv_colltion.Nodes.Add(tn6);
+            tv_colltion.Nodes.Add(tn_favorites);
 
             // Category headers carry no Tag. The click handlers depend on that null Tag to open
             // nothing when a header is clicked.
@@ -1956,7 +1957,7 @@ namespace Browser.Net
             // Bookmarks are loaded after the catalog. ExpandAll then opens the bookmark and hot
             // branches; it has to run after their children exist to have anything to open.
             InitFav();
-            tn6.ExpandAll();
+            tn_favorites.ExpandAll();
             tn1.ExpandAll();
         }
         /// <summary>
@@ -2007,9 +2008,9 @@ namespace Browser.Net
             try
             {
                 // Clearing first lets this run again after a delete without listing entries twice.
-                // The clear and every add happen only while the static ft is set. tn6 belongs to
-                // this instance, but the check is on the shared one.
-                if (ft != null) tn6.Nodes.Clear();
+                // The clear and every add happen only while the static ft is set. tn_favorites belongs
+                // to this instance, but the check is on the shared one.
+                if (ft != null) tn_favorites.Nodes.Clear();
                 // Saved bookmarks are files in a folder named 星岚收藏 under the user's Favorites
                 // folder. When that folder does not exist, the bookmark branch is left empty. Only
                 // files directly inside it are read; subfolders are not walked here.
@@ -2036,7 +2037,7 @@ namespace Browser.Net
                         catch (Exception) { continue; }
                         tn.Tag = r;
                         tn.ImageIndex = 1;
-                        if (ft != null) tn6.Nodes.Add(tn);
+                        if (ft != null) tn_favorites.Nodes.Add(tn);
                     }
                 }
             }
@@ -2168,7 +2169,7 @@ namespace Browser.Net
             // The file is looked up as "<node text>.url" in the bookmark folder, and only for a
             // node of the bookmark branch, which InitFav built from the files there. For catalog
             // entries and category headers nothing is removed and the branch is just reloaded.
-            if (tn.Parent == tn6 && File.Exists(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Favorites) + "\\星岚收藏\\" + tn.Text + ".url"))
+            if (tn.Parent == tn_favorites && File.Exists(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Favorites) + "\\星岚收藏\\" + tn.Text + ".url"))
             {
                 try
                 {
